@@ -1,0 +1,47 @@
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+
+namespace caffee
+{
+    public partial class Konobari : Window
+    {
+        CaffeeDataContext cdc;
+
+        //constructor
+        public Konobari()
+        {
+            // Created before InitializeComponent, so the context exists before any XAML-wired
+            // handler runs.
+            cdc = new CaffeeDataContext();
+            InitializeComponent();
+
+            this.PopuniZaDan();
+        }
+        //method for event that occurs when changing dates datepicker1
+        private void datePicker1_SelectedDateChanged(object sender, SelectionChangedEventArgs e)
+        {
+            //displaying the sum of prices of items on bills issued that day
+            var suma = cdc.Racuns
+                .Where(s => s.DatumIzdavanja == datePicker1.SelectedDate)
+                .Join(cdc.StavkaRacunas,
+                s => s.ID,
+                sr => sr.IDRacuna,
+                (s, sr) => new { s, sr })
+                .Join(cdc.Artikals,
+                h => h.sr.IDArtikla,
+                a2 => a2.ID,
+                (h, a2) => a2.Cena).Sum();
+
+            // A total of zero leaves the label showing the previously picked day's total; only
+            // dates with priced items update it.
+            if (suma > 0)
+            {
+                this.PopuniZaDan();
+                // Written with no space, so a total of 450 shows as "450din".
+                UkupnoNaDan.Content = suma + "din";
+            }
+        }
+    }
+}

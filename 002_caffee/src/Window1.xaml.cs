@@ -1,0 +1,152 @@
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace caffee
+{
+    /// <summary>
+    /// Interaction logic for Window1.xaml
+    /// </summary>
+    public partial class Window1 : Window
+    {
+        /// <summary>
+        /// Running total of the bill in dinars, accumulated by btnDodajStavku_Click.
+        /// </summary>
+        double broj=0;
+        //ukupan buyr narucenih artikala
+        CaffeeDataContext cdc;
+
+        public Window1(string x)
+        {            
+            InitializeComponent();
+            cdc = new CaffeeDataContext();
+            lblKonobar.Content = x;
+
+            // The type combo must be filled first, because PopuniNazivArtikla filters on its
+            // selected item.
+            PopuniTipArtikla();
+            PopuniNazivArtikla();
+            
+            
+        }
+         private void PopuniTipArtikla()
+        {
+            //da popunis combo Tip artikla
+            var TipArtikla = from a in cdc.TipArtiklas select a;
+            cmbTA.ItemsSource=TipArtikla;
+            // da postavim u comboboxu prvi red kao izbabrani ako zelim
+            cmbTA.SelectedItem = TipArtikla.FirstOrDefault(); 
+        }
+
+        private void PopuniNazivArtikla() {
+
+            // The query is deferred; it runs once for the ItemsSource and again for
+            // FirstOrDefault.
+            var Artikli = from a in cdc.Artikals
+                          where a.IDTipa == (cmbTA.SelectedItem as TipArtikla).ID
+                          select a;
+            cmbNA.ItemsSource = Artikli;
+            cmbNA.SelectedItem = Artikli.FirstOrDefault();
+        
+        }
+
+        private void cmbTA_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            //kada se promeni item selection menjaj naziv artikla
+            PopuniNazivArtikla();
+        }
+
+        private void btnStampajRacun_Click(object sender, RoutedEventArgs e)
+        {
+            //stampaj racun 
+            txtK.Text = "";
+            lblUkupno.Content = null;
+            lstStavki.Items.Clear();
+        }
+
+        private void btnDodajStavku_Click(object sender, RoutedEventArgs e)
+        {
+            //to je dugme dodaj stavku kada se klikne dodaje stavku u racun
+
+
+            Artikal n = cmbNA.SelectedItem as Artikal;
+
+            if (txtK.Text != "")
+            {
+                int Kolicina;
+                // Text that is not an integer adds nothing and shows no message.
+                if (!int.TryParse(txtK.Text, out Kolicina))
+                {
+                    return;
+                }
+
+
+                // This matches the selected article by name against existing bill lines. If no
+                // line exists yet for it, the loop below adds nothing.
+                var artikli = from s in cdc.StavkaRacunas
+                              join a in cdc.Artikals on s.IDArtikla equals a.ID
+                              where a.NazivArtikla == n.NazivArtikla
+                              select new
+                              {
+                                  s,
+                                  a
+                              };
+
+                var Stavke = from x in artikli
+                             select new
+                             {
+                                 ldnaziv = x.a.NazivArtikla,
+                                 ldk = Kolicina,
+                                 cena = x.a.Cena,
+                                 ukupnacena = x.a.Cena * Kolicina
+
+                             };
+
+                // Only the first matching row is counted. For example, Cena 120 with Kolicina 3
+                // adds 360 to broj.
+                foreach (var y in Stavke)
+                {
+                    broj += y.ukupnacena;
+                    break;
+                }
+
+
+                lstStavki.Items.Add(Stavke);
+
+                // The label shows broj, which keeps growing across additions; clearing the list
+                // does not reset it.
+                lblUkupno.Content = broj + " din";
+                
+
+
+            }
+        }
+
+        private void ClickAbout(object sender, RoutedEventArgs e)
+        {
+            MessageBox.Show("Caffe Petar Petrovic 00/00", "About");
+
+        }
+
+        private void NoviRacun(object sender, RoutedEventArgs e)
+        {
+            //da sve sto je u textboxovima i komboima pocisti kad klikes novi racun
+            txtK.Text = "";
+            lblUkupno.Content = null;
+            lstStavki.Items.Clear();
+        }
+
+        private void Izlaz(object sender, RoutedEventArgs e)
+        {
+            Close();
+        }
+
+        private void Pregled(object sender, RoutedEventArgs e)
+        {
+            // Each click opens a new, non-modal waiter list window.
+            Konobari s = new Konobari();
+            s.Show();
+        }
+
+    }
+}

@@ -1,0 +1,128 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Data.SqlClient;
+
+namespace kolokvijum
+{
+    /// <summary>
+    /// Interaction logic for NoviWindow.xaml
+    /// </summary>
+    public partial class NoviWindow : Window
+    {
+        public NoviWindow()
+        {
+            InitializeComponent();
+        }
+        KaficDataContext kdc;
+        int flag;
+        double ukupnaCena;
+
+        string konobar;
+        public NoviWindow(KaficDataContext ka,string kon) : this()
+        {
+            flag = 0;
+            konobar = kon;
+            kdc = ka;
+            lblKonobar.Content = konobar;
+            PopuniKombo();
+            flag = 1;
+            ukupnaCena = 0.0;
+        }
+
+            
+
+        private void PopuniKombo()
+        {
+            var t = kdc.TipArtiklas.Select(s => new { s.NazivTipa });
+            cmbTipArtikla.ItemsSource = t;
+            cmbTipArtikla.SelectedIndex = 0;
+            var t2 = t.FirstOrDefault().NazivTipa;
+            PopuniDrugiKombo(t2);
+        }
+        
+        private void PopuniDrugiKombo(string tipA)
+        {
+            var t = kdc.TipArtiklas.Where(s=>s.NazivTipa.Equals(tipA)).Select(s=>s.ID);
+            var id = t.FirstOrDefault();
+            var t2 = kdc.Artikals.Where(s => s.IDTipa == id).Select(s => new { s.NazivArtikla });
+            cmbNazivArtikla.ItemsSource = t2;
+            cmbNazivArtikla.SelectedIndex = 0;
+        }
+
+        private void cmbTipArtikla_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            int i = cmbTipArtikla.SelectedIndex;
+            if (i == 0)
+                PopuniDrugiKombo("Hrana");
+            else if (i == 1)
+                PopuniDrugiKombo("Pice");
+        }
+
+        private void cmbNazivArtikla_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+
+        }
+
+        private void btnDodajStavku_Click(object sender, RoutedEventArgs e)
+        {
+            string str="";
+            if (cmbTipArtikla.SelectedIndex == 0 && cmbNazivArtikla.SelectedIndex == 0)
+                str = "Pizza parce";
+            if (cmbTipArtikla.SelectedIndex == 0 && cmbNazivArtikla.SelectedIndex == 1)
+                str = "Sendvic";
+            if (cmbTipArtikla.SelectedIndex == 0 && cmbNazivArtikla.SelectedIndex == 2)
+                str = "Komplet lepinja";
+            if (cmbTipArtikla.SelectedIndex == 1 && cmbNazivArtikla.SelectedIndex == 0)
+                str = "Coca-Cola";
+            if (cmbTipArtikla.SelectedIndex == 1 && cmbNazivArtikla.SelectedIndex == 1)
+                str = "Pivo";
+            if (cmbTipArtikla.SelectedIndex == 1 && cmbNazivArtikla.SelectedIndex == 2)
+                str = "Limunada";
+
+            int kol = int.Parse(txtKolicina.Text);
+
+
+
+            var t = kdc.Artikals.Where(s => s.NazivArtikla.Equals(str)).Select(s => new { s.NazivArtikla, kol, s.Cena, r = kol * s.Cena });
+            string naz = t.FirstOrDefault().NazivArtikla;
+            int kol1 = t.FirstOrDefault().kol;
+            double cen = t.FirstOrDefault().Cena;
+            double ra = t.FirstOrDefault().r;
+
+            ukupnaCena += ra;
+
+            lst1.Items.Add(t);
+
+            lblUkupnaCena.Content = ukupnaCena;
+
+
+            txtKolicina.Clear();
+            txtKolicina.Focus();
+        }
+
+        private void btnStampajRacun_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void MenuItem_Click_1(object sender, RoutedEventArgs e)
+        {
+            MessageBox.Show("ELLERIX Cafee\nPetar Jovanovic 00/00", "About");
+        }
+
+        private void nov_Click_1(object sender, RoutedEventArgs e)
+        {
+
+            lst1.Items.Clear();
+            ukupnaCena = 0.0;
+            lblUkupnaCena.Content = "0.0";
+        }
+
+        private void Izlaz_Click_1(object sender, RoutedEventArgs e)
+        {
+            this.Close();
+        }
+    }
+}

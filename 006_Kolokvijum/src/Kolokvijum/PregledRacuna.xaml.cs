@@ -1,0 +1,48 @@
+using System;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace Kolokvijum
+{
+    /// <summary>
+    /// Interaction logic for PregledRacuna.xaml
+    /// </summary>
+    public partial class PregledRacuna : Window
+    {
+        KafeDataContext kdc;
+        public PregledRacuna(KafeDataContext kdc)
+        {
+            InitializeComponent();
+            this.kdc = kdc;
+            najboljiRadnik();
+        }
+
+        private void datePicker1_SelectedDateChanged(object sender, SelectionChangedEventArgs e)
+        {
+            popuniPromet();
+        }
+
+        private void popuniPromet()
+        {
+            double ukupno = 0;
+            // When the date is cleared, the label keeps the previous turnover.
+            if (datePicker1.SelectedDate == null)
+                return;
+            DateTime datum =  (DateTime) datePicker1.SelectedDate;
+            var pretraga =
+                from r in kdc.Racuns
+                where r.DatumIzdavanja == datum
+                join sr in kdc.StavkaRacunas on r.ID equals sr.IDRacuna
+                join a in kdc.Artikals on sr.IDArtikla equals a.ID
+                select a.Cena;
+            // Each joined bill line adds its article's Cena once.
+            foreach (var cena in pretraga)
+            {
+                double c = (double)cena;
+                ukupno += System.Convert.ToDouble(c.ToString());
+            }
+            lbDnevniPromet.Content = ukupno + "";
+        }
+    }
+}

@@ -1,0 +1,137 @@
+using System;
+using System.Data.Linq;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace Kolokvijum
+{
+    /// <summary>
+    /// Interaction logic for Prozor2.xaml
+    /// </summary>
+    public partial class Prozor2 : Window
+    {
+        DataClasses1DataContext dc=null;
+        Konobar konobar=null;
+        double trenutnaCenaRacuna;
+
+        public Prozor2(DataClasses1DataContext dc, Konobar konobar)
+        {
+            InitializeComponent();  
+            this.dc=dc;
+            this.konobar=konobar;
+            trenutnaCenaRacuna=0;
+            lblUkupno.Content=trenutnaCenaRacuna;
+            lblKonobar.Content = konobar.Username;
+            PopuniTipArtikla();
+        }
+        private void PopuniTipArtikla()
+        {
+            // The query is deferred, so binding it and calling FirstOrDefault each send their own
+            // query to the database.
+            var tipArtikla = from ta in dc.TipArtiklas select ta;
+            
+            cmbTipArtikla.ItemsSource = tipArtikla;
+            // Setting the first type as selected raises cmbTipArtikla_SelectionChanged, which
+            // fills the item combo before the window first shows.
+            var prviTip = tipArtikla.FirstOrDefault();
+            if (prviTip != null)
+            {
+                cmbTipArtikla.SelectedItem = prviTip;
+            }
+        }
+        private void cmbTipArtikla_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            TipArtikla ta = cmbTipArtikla.SelectedItem as TipArtikla;
+            var nazivArtikla = from na in dc.Artikals where na.IDTipa == ta.ID select na;
+            cmbNazivArtikla.ItemsSource = nazivArtikla;
+            var prviNaziv = nazivArtikla.FirstOrDefault();
+            if (prviNaziv != null)
+            {
+                cmbNazivArtikla.SelectedItem = prviNaziv;
+            }
+        }
+        private void btnDodajStavku_Click(object sender, RoutedEventArgs e)
+        {
+            // Only an empty box is turned away here; any other text goes straight to int.Parse.
+            if (txtKolicina.Text == "")
+            {
+                MessageBox.Show("Nije uneta kolicina");
+                return;
+            }
+            Artikal a = cmbNazivArtikla.SelectedItem as Artikal;
+            int kolicina = int.Parse(txtKolicina.Text);
+            // The line price is quantity times unit price, for example 3 × 120 = 360.
+            double cenUkupno = kolicina * a.Cena;
+			
+			DodajUListu(kolicina, cenUkupno, a.ID);
+        }
+
+		private void DodajUListu(int kolicina, double cenaUkupno, int id)
+		{
+			var strring = from art in dc.Artikals
+						  where art.ID==id
+						  select new {
+							  Naziv=art.NazivArtikla,
+							  Kolicina=kolicina,
+							  Cena=art.Cena,
+							  UkCena=cenaUkupno
+						  };
+			// Each entry added is a deferred query, not a finished row; it runs against the
+			// database when the ListView displays it.
+			listRacun.Items.Add(strring);
+            // This keeps a running bill total, for example 360 + 150 gives 510.
+            trenutnaCenaRacuna += cenaUkupno;
+            lblUkupno.Content = trenutnaCenaRacuna;
+        }
+
+        private void MenuItem_Click(object sender, RoutedEventArgs e)
+        {
+            MessageBox.Show("ELLERIX caffe \nPera Peric 00/00");
+        }
+
+        private void MenuItem_Click_1(object sender, RoutedEventArgs e)
+        {
+            this.Close();
+        }
+
+        private void MenuItem_Click_2(object sender, RoutedEventArgs e)
+        {
+            //izbrisi cantity table i ciscenje racuna listview
+            txtKolicina.Clear();
+            listRacun.Items.Clear();
+            trenutnaCenaRacuna=0;
+            lblUkupno.Content=trenutnaCenaRacuna;
+        }
+
+        private void MenuItem_Click_3(object sender, RoutedEventArgs e)
+        {
+            // ShowDialog blocks this window until the statistics window closes.
+            Prozor3 p3 = new Prozor3();
+            p3.ShowDialog();
+        }
+
+        private void btnStampajRacun_Click(object sender, RoutedEventArgs e)
+        {
+            // Ubaci reads listRacun.Items, so it has to run before the list is cleared.
+            Ubaci();
+            listRacun.Items.Clear();
+            txtKolicina.Clear();
+        }
+        private void Ubaci()
+        {
+            // A separate Racun is inserted and submitted for every list line, so a three-line bill
+            // writes three records, each with its own timestamp.
+            foreach (var r in listRacun.Items)
+            {              
+                Racun rac = new Racun();
+                rac.DatumIzdavanja = DateTime.Now;
+                rac.IDKonobara = konobar.ID;
+                dc.Racuns.InsertOnSubmit(rac);
+                dc.SubmitChanges();
+
+                StavkaRacuna stavka = new StavkaRacuna();
+            }
+        }
+    }
+}

@@ -1,0 +1,111 @@
+namespace SelbeRen
+{
+    using System.Linq;
+    using System.Windows;
+    using System.Windows.Controls;
+
+    public partial class ELLERIX : Window
+    {
+        private CaffeDataContext baza;
+        private Konobar konobar;
+
+        public ELLERIX(CaffeDataContext baza, Konobar k)
+        {
+            InitializeComponent();
+            this.baza = baza;
+            konobar = k;
+
+            puniArtikle();
+        }
+
+        private void puniArtikle()
+        {
+            var artikal = from ta in baza.TipArtiklas
+                          select ta;
+
+            cbTipArtikla.ItemsSource = artikal;
+            cbTipArtikla.SelectedIndex = 0;
+
+            lblImeKonobara.Content = konobar.Username;
+
+        }
+
+        private void cbTipArtikla_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            TipArtikla ta = cbTipArtikla.SelectedItem as TipArtikla;
+
+            if (ta != null)
+            {
+                var artikal = from a in baza.Artikals
+                              where a.IDTipa == ta.ID
+                              select a;
+
+                cbNazivArtikla.ItemsSource = artikal;
+                cbNazivArtikla.SelectedIndex = 0;
+            }
+        }
+
+        private void btnDodajStavku_Click(object sender, RoutedEventArgs e)
+        {
+            int p = 0;
+            int.TryParse(txtKolicina.Text, out p);
+            double ukupno = 0;
+
+            Artikal artikal = cbNazivArtikla.SelectedItem as Artikal;
+
+            if (artikal != null)
+            {
+                var stavka = from a in baza.Artikals
+                             where a.ID == artikal.ID
+                             select new
+                             {
+                                 NazivArtikla = a.NazivArtikla,
+                                 Cena = a.Cena,
+                                 kolicina = p,
+                                 suma = a.Cena * p
+                             };
+
+                lvArtikli.Items.Add(stavka);
+
+                int brojac = lvArtikli.Items.Count;
+                for (int i = 0; i < brojac; i ++)
+                {
+                    foreach (var item in stavka)
+                    {
+                        ukupno += item.suma;
+                    }
+                }
+
+                lblNovac.Content = ukupno;
+            }
+        }
+
+        private void About_Click_1(object sender, RoutedEventArgs e)
+        {
+            MessageBox.Show("Marko Markovic 12/34", "", MessageBoxButton.OK);
+        }
+
+        private void NovRacun_Click_1(object sender, RoutedEventArgs e)
+        {
+            lvArtikli.Items.Clear();
+            lblNovac.Content = 0d;
+            txtKolicina.Text = "";
+        }
+
+        private void Izlaz_Click_1(object sender, RoutedEventArgs e)
+        {
+            Close();
+        }
+
+        private void btnStampajRacun_Click(object sender, RoutedEventArgs e)
+        {
+
+        }
+
+        private void Pregled_Click_1(object sender, RoutedEventArgs e)
+        {
+            Pregled p = new Pregled(baza);
+            p.Show();
+        }
+    }
+}

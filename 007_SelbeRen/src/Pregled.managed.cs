@@ -1,0 +1,41 @@
+namespace SelbeRen
+{
+    using System.Linq;
+    using System.Windows;
+    using System.Windows.Controls;
+
+    public partial class Pregled : Window
+    {
+        private CaffeDataContext baza;
+
+        public Pregled(CaffeDataContext baza)
+        {
+            InitializeComponent();
+            this.baza = baza;
+            puniListu();
+        }
+
+        private void datum_SelectedDateChanged_1(object sender, SelectionChangedEventArgs e)
+        {
+            var suma = from r in baza.Racuns
+                       join sr in baza.StavkaRacunas on r.ID equals sr.IDRacuna
+                       where r.DatumIzdavanja == datum.SelectedDate
+                       join a in baza.Artikals on sr.IDArtikla equals a.ID
+                       select new
+                       {
+                           suma = a.Cena * sr.Kolicina
+                       };
+            double ukupno = 0;
+
+            foreach (var item in suma)
+            {
+                ukupno += item.suma;
+            }
+
+            if (ukupno == 0)
+                lbPromet.Content = "Nema prometa";
+            else
+                lbPromet.Content = ukupno;
+        }
+    }
+}

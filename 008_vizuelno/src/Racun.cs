@@ -1,0 +1,214 @@
+namespace vizuelno
+{
+	using System.Data.Linq;
+	using System.Data.Linq.Mapping;
+	using System.Data;
+	using System.Collections.Generic;
+	using System.Linq.Expressions;
+	using System.ComponentModel;
+	using System;
+
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.Racun")]
+	public partial class Racun : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		/// <summary>
+		/// One shared, nameless instance is used for every changing event, because listeners are
+		/// not told which property is about to change.
+		/// </summary>
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private int _ID;
+		
+		private System.DateTime _DatumIzdavanja;
+		
+		private int _IDKonobara;
+		
+		private EntitySet<StavkaRacuna> _StavkaRacunas;
+		
+		private EntityRef<Konobar> _Konobar;
+		
+		#region Extensibility Method Definitions
+		partial void OnLoaded();
+		partial void OnValidate(System.Data.Linq.ChangeAction action);
+		partial void OnCreated();
+		partial void OnIDChanging(int value);
+		partial void OnIDChanged();
+		partial void OnDatumIzdavanjaChanging(System.DateTime value);
+		partial void OnDatumIzdavanjaChanged();
+		partial void OnIDKonobaraChanging(int value);
+		partial void OnIDKonobaraChanged();
+		#endregion
+		
+		public Racun()
+		{
+			// The callbacks keep each line's Racun reference in step when lines are added to or
+			// removed from this set.
+			this._StavkaRacunas = new EntitySet<StavkaRacuna>(new Action<StavkaRacuna>(this.attach_StavkaRacunas), new Action<StavkaRacuna>(this.detach_StavkaRacunas));
+			this._Konobar = default(EntityRef<Konobar>);
+			OnCreated();
+		}
+		
+		/// <summary>
+		/// The database fills in the ID on insert and it is copied back after SubmitChanges, so new
+		/// bills start with 0 here.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+		public int ID
+		{
+			get
+			{
+				return this._ID;
+			}
+			set
+			{
+				if ((this._ID != value))
+				{
+					this.OnIDChanging(value);
+					this.SendPropertyChanging();
+					this._ID = value;
+					this.SendPropertyChanged("ID");
+					this.OnIDChanged();
+				}
+			}
+		}
+		
+		/// <summary>
+		/// The column stores only the date, so any time of day is dropped when saved.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DatumIzdavanja", DbType="Date NOT NULL")]
+		public System.DateTime DatumIzdavanja
+		{
+			get
+			{
+				return this._DatumIzdavanja;
+			}
+			set
+			{
+				if ((this._DatumIzdavanja != value))
+				{
+					this.OnDatumIzdavanjaChanging(value);
+					this.SendPropertyChanging();
+					this._DatumIzdavanja = value;
+					this.SendPropertyChanged("DatumIzdavanja");
+					this.OnDatumIzdavanjaChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IDKonobara", DbType="Int NOT NULL")]
+		public int IDKonobara
+		{
+			get
+			{
+				return this._IDKonobara;
+			}
+			set
+			{
+				if ((this._IDKonobara != value))
+				{
+					// Once a waiter object has been loaded or assigned, the key can no longer be
+					// set directly, because the key and the reference would disagree; change
+					// Konobar instead.
+					if (this._Konobar.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
+					this.OnIDKonobaraChanging(value);
+					this.SendPropertyChanging();
+					this._IDKonobara = value;
+					this.SendPropertyChanged("IDKonobara");
+					this.OnIDKonobaraChanged();
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="Racun_StavkaRacuna", Storage="_StavkaRacunas", ThisKey="ID", OtherKey="IDRacuna")]
+		public EntitySet<StavkaRacuna> StavkaRacunas
+		{
+			get
+			{
+				return this._StavkaRacunas;
+			}
+			set
+			{
+				this._StavkaRacunas.Assign(value);
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="Konobar_Racun", Storage="_Konobar", ThisKey="IDKonobara", OtherKey="ID", IsForeignKey=true)]
+		public Konobar Konobar
+		{
+			get
+			{
+				return this._Konobar.Entity;
+			}
+			set
+			{
+				Konobar previousValue = this._Konobar.Entity;
+				// Also runs when the reference was never loaded or assigned, so the first
+				// assignment always wires both sides, even for the same object.
+				if (((previousValue != value) 
+							|| (this._Konobar.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						// Clear our side before removing from the old waiter's Racuns; that
+						// removal calls back into this setter, and the cleared reference ends the
+						// recursion.
+						this._Konobar.Entity = null;
+						previousValue.Racuns.Remove(this);
+					}
+					this._Konobar.Entity = value;
+					if ((value != null))
+					{
+						// Adding to the new waiter's Racuns calls back here too; the reference
+						// already equals value, so the callback does nothing.
+						value.Racuns.Add(this);
+						this._IDKonobara = value.ID;
+					}
+					else
+					{
+						// With no waiter, the key drops to 0, which matches no waiter row.
+						this._IDKonobara = default(int);
+					}
+					this.SendPropertyChanged("Konobar");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void attach_StavkaRacunas(StavkaRacuna entity)
+		{
+			// Changing is raised on the bill before the line's Racun is set to this bill.
+			this.SendPropertyChanging();
+			entity.Racun = this;
+		}
+		
+		private void detach_StavkaRacunas(StavkaRacuna entity)
+		{
+			this.SendPropertyChanging();
+			entity.Racun = null;
+		}
+	}
+}

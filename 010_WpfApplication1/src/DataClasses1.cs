@@ -1,0 +1,343 @@
+namespace WpfApplication1
+{
+	using System.Data.Linq;
+	using System.Data.Linq.Mapping;
+	using System.Data;
+	using System.Collections.Generic;
+	using System.Linq.Expressions;
+	using System.ComponentModel;
+	using System;
+
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.StavkaRacuna")]
+	public partial class StavkaRacuna : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		/// <summary>
+		/// One shared instance serves every PropertyChanging raise, since the event carries no
+		/// property name here.
+		/// </summary>
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		private int _ID;
+		private int _IDArtikla;
+		private int _Kolicina;
+		private int _IDRacuna;
+		private EntityRef<Artikal> _Artikal;
+		private EntityRef<Racun> _Racun;
+		partial void OnIDChanging(int value);
+		partial void OnIDChanged();
+		partial void OnIDArtiklaChanging(int value);
+		partial void OnIDArtiklaChanged();
+		partial void OnKolicinaChanging(int value);
+		partial void OnKolicinaChanged();
+		partial void OnIDRacunaChanging(int value);
+		partial void OnIDRacunaChanged();
+		public StavkaRacuna()
+		{
+			this._Artikal = default(EntityRef<Artikal>);
+			this._Racun = default(EntityRef<Racun>);
+		}
+		/// <summary>
+		/// The database assigns this identity on insert and AutoSync copies it back after
+		/// SubmitChanges, so a new line keeps ID 0 until then.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+		public int ID
+		{
+			get
+			{
+				return this._ID;
+			}
+			set
+			{
+				if ((this._ID != value))
+				{
+					this.OnIDChanging(value);
+					this.SendPropertyChanging();
+					this._ID = value;
+					this.SendPropertyChanged("ID");
+					this.OnIDChanged();
+				}
+			}
+		}
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IDArtikla", DbType="Int NOT NULL")]
+		public int IDArtikla
+		{
+			get
+			{
+				return this._IDArtikla;
+			}
+			set
+			{
+				if ((this._IDArtikla != value))
+				{
+					// Once the Artikal reference is loaded or assigned, the key can only change
+					// through that reference, or the two would disagree.
+					if (this._Artikal.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
+					this.OnIDArtiklaChanging(value);
+					this.SendPropertyChanging();
+					this._IDArtikla = value;
+					this.SendPropertyChanged("IDArtikla");
+					this.OnIDArtiklaChanged();
+				}
+			}
+		}
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Kolicina", DbType="Int NOT NULL")]
+		public int Kolicina
+		{
+			get
+			{
+				return this._Kolicina;
+			}
+			set
+			{
+				if ((this._Kolicina != value))
+				{
+					this.OnKolicinaChanging(value);
+					this.SendPropertyChanging();
+					this._Kolicina = value;
+					this.SendPropertyChanged("Kolicina");
+					this.OnKolicinaChanged();
+				}
+			}
+		}
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IDRacuna", DbType="Int NOT NULL")]
+		public int IDRacuna
+		{
+			get
+			{
+				return this._IDRacuna;
+			}
+			set
+			{
+				if ((this._IDRacuna != value))
+				{
+					// The same rule as for IDArtikla: after Racun is loaded or assigned, change
+					// the bill through the Racun property instead.
+					if (this._Racun.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
+					this.OnIDRacunaChanging(value);
+					this.SendPropertyChanging();
+					this._IDRacuna = value;
+					this.SendPropertyChanged("IDRacuna");
+					this.OnIDRacunaChanged();
+				}
+			}
+		}
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="Artikal_StavkaRacuna", Storage="_Artikal", ThisKey="IDArtikla", OtherKey="ID", IsForeignKey=true)]
+		public Artikal Artikal
+		{
+			get
+			{
+				return this._Artikal.Entity;
+			}
+			set
+			{
+				Artikal previousValue = this._Artikal.Entity;
+				// Also runs when the values match but nothing was loaded yet, so assigning null to
+				// an unloaded reference still marks it as assigned.
+				if (((previousValue != value) 
+							|| (this._Artikal.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						// The reference is cleared before Remove so that the collection's detach
+						// callback finds nothing left to unlink and does not loop back here.
+						this._Artikal.Entity = null;
+						previousValue.StavkaRacunas.Remove(this);
+					}
+					this._Artikal.Entity = value;
+					if ((value != null))
+					{
+						value.StavkaRacunas.Add(this);
+						// The key is written to the field directly, skipping the IDArtikla setter,
+						// which would throw now that the reference holds a value.
+						this._IDArtikla = value.ID;
+					}
+					else
+					{
+						// With no article the key falls back to 0, which still has to match a row
+						// when the line is submitted.
+						this._IDArtikla = default(int);
+					}
+					this.SendPropertyChanged("Artikal");
+				}
+			}
+		}
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="Racun_StavkaRacuna", Storage="_Racun", ThisKey="IDRacuna", OtherKey="ID", IsForeignKey=true)]
+		public Racun Racun
+		{
+			get
+			{
+				return this._Racun.Entity;
+			}
+			set
+			{
+				Racun previousValue = this._Racun.Entity;
+				if (((previousValue != value) 
+							|| (this._Racun.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						// Cleared first for the same reason as in Artikal, to stop the remove
+						// callback from coming back into this setter.
+						this._Racun.Entity = null;
+						previousValue.StavkaRacunas.Remove(this);
+					}
+					this._Racun.Entity = value;
+					if ((value != null))
+					{
+						value.StavkaRacunas.Add(this);
+						// This copies the bill's ID as it is right now; if the bill is not yet
+						// inserted, the copy is 0.
+						this._IDRacuna = value.ID;
+					}
+					else
+					{
+						this._IDRacuna = default(int);
+					}
+					this.SendPropertyChanged("Racun");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+
+	}
+
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.TipArtikla")]
+	public partial class TipArtikla : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		private int _ID;
+		private string _NazivTipa;
+		private EntitySet<Artikal> _Artikals;
+		partial void OnIDChanging(int value);
+		partial void OnIDChanged();
+		partial void OnNazivTipaChanging(string value);
+		partial void OnNazivTipaChanged();
+		public TipArtikla()
+		{
+			// The attach and detach callbacks keep each article's TipArtikla reference in step
+			// with this collection.
+			this._Artikals = new EntitySet<Artikal>(new Action<Artikal>(this.attach_Artikals), new Action<Artikal>(this.detach_Artikals));
+		}
+		/// <summary>
+		/// This key is not database generated, so a new type needs an ID set before it is inserted.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", DbType="Int NOT NULL", IsPrimaryKey=true)]
+		public int ID
+		{
+			get
+			{
+				return this._ID;
+			}
+			set
+			{
+				if ((this._ID != value))
+				{
+					this.OnIDChanging(value);
+					this.SendPropertyChanging();
+					this._ID = value;
+					this.SendPropertyChanged("ID");
+					this.OnIDChanged();
+				}
+			}
+		}
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_NazivTipa", DbType="NVarChar(50)")]
+		public string NazivTipa
+		{
+			get
+			{
+				return this._NazivTipa;
+			}
+			set
+			{
+				if ((this._NazivTipa != value))
+				{
+					this.OnNazivTipaChanging(value);
+					this.SendPropertyChanging();
+					this._NazivTipa = value;
+					this.SendPropertyChanged("NazivTipa");
+					this.OnNazivTipaChanged();
+				}
+			}
+		}
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="TipArtikla_Artikal", Storage="_Artikals", ThisKey="ID", OtherKey="IDTipa")]
+		public EntitySet<Artikal> Artikals
+		{
+			get
+			{
+				return this._Artikals;
+			}
+			set
+			{
+				// Assign replaces the contents and raises detach and attach for each entity, so
+				// the article side follows.
+				this._Artikals.Assign(value);
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+		/// <summary>
+		/// This runs when an article is added to Artikals and points the article back at this type.
+		/// </summary>
+		private void attach_Artikals(Artikal entity)
+		{
+			this.SendPropertyChanging();
+			entity.TipArtikla = this;
+		}
+		
+		/// <summary>
+		/// This runs when an article is removed and clears its type reference, which also resets
+		/// its key to 0.
+		/// </summary>
+		private void detach_Artikals(Artikal entity)
+		{
+			this.SendPropertyChanging();
+			entity.TipArtikla = null;
+		}
+	}
+}
+#pragma warning restore 1591

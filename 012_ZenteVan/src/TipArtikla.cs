@@ -1,0 +1,124 @@
+namespace ZenteVan
+{
+    using System;
+    using System.ComponentModel;
+    using System.Data.Linq;
+    using System.Data.Linq.Mapping;
+    
+    
+    /// <summary>
+    /// Maps an item category; the Artikals collection holds the items whose IDTipa equals this ID.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.TipArtikla")]
+    public class TipArtikla : INotifyPropertyChanging, INotifyPropertyChanged
+    {
+        
+        /// <summary>
+        /// Shared args with an empty property name, reused for every changing notification.
+        /// </summary>
+        private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+        
+        private int _ID;
+        
+        private string _NazivTipa;
+        
+        private EntitySet<Artikal> _Artikals;
+
+        public TipArtikla()
+        {
+            // The callbacks keep both ends in step: adding an item to this set points its
+            // TipArtikla here, removing it sets TipArtikla to null.
+            this._Artikals = new EntitySet<Artikal>(new Action<Artikal>(this.attach_Artikals), new Action<Artikal>(this.detach_Artikals));
+        }
+
+        /// <summary>
+        /// Not database generated, so the caller must supply a unique ID before insert.
+        /// </summary>
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", DbType="Int NOT NULL", IsPrimaryKey=true)]
+        public int ID
+        {
+            get
+            {
+                return this._ID;
+            }
+            set
+            {
+                if ((this._ID != value))
+                {
+                    this.SendPropertyChanging();
+                    this._ID = value;
+                    this.SendPropertyChanged("ID");
+                }
+            }
+        }
+        
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_NazivTipa", DbType="NVarChar(50)")]
+        public string NazivTipa
+        {
+            get
+            {
+                return this._NazivTipa;
+            }
+            set
+            {
+                if ((this._NazivTipa != value))
+                {
+                    this.SendPropertyChanging();
+                    this._NazivTipa = value;
+                    this.SendPropertyChanged("NazivTipa");
+                }
+            }
+        }
+        
+        [global::System.Data.Linq.Mapping.AssociationAttribute(Name="TipArtikla_Artikal", Storage="_Artikals", ThisKey="ID", OtherKey="IDTipa")]
+        public EntitySet<Artikal> Artikals
+        {
+            get
+            {
+                return this._Artikals;
+            }
+            set
+            {
+                // Assign replaces the set's contents, so each added and removed item goes through
+                // the attach and detach callbacks.
+                this._Artikals.Assign(value);
+            }
+        }
+        
+        public event PropertyChangingEventHandler PropertyChanging;
+        
+        public event PropertyChangedEventHandler PropertyChanged;
+        
+        protected virtual void SendPropertyChanging()
+        {
+            if ((this.PropertyChanging != null))
+            {
+                this.PropertyChanging(this, emptyChangingEventArgs);
+            }
+        }
+        
+        protected virtual void SendPropertyChanged(String propertyName)
+        {
+            if ((this.PropertyChanged != null))
+            {
+                this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+        
+        /// <summary>
+        /// Raises changing on this category before the item's reference moves, so the change
+        /// tracker records it.
+        /// </summary>
+        private void attach_Artikals(Artikal entity)
+        {
+            this.SendPropertyChanging();
+            entity.TipArtikla = this;
+        }
+        
+        private void detach_Artikals(Artikal entity)
+        {
+            this.SendPropertyChanging();
+            entity.TipArtikla = null;
+        }
+    }
+}

@@ -1,0 +1,386 @@
+namespace DalsaRio
+{
+	using System.Data.Linq;
+	using System.Data.Linq.Mapping;
+	using System.Data;
+	using System.Collections.Generic;
+	using System.Linq.Expressions;
+	using System.ComponentModel;
+	using System;
+
+	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="DalsaRio_IS")]
+	public class LantaRia : System.Data.Linq.DataContext
+	{
+		
+		private static System.Data.Linq.Mapping.MappingSource mappingSource = new AttributeMappingSource();
+		
+		public LantaRia() : 
+				base(global::DalsaRio.Properties.Settings.Default.DalsaRio_ISConnectionString, mappingSource)
+		{
+		}
+		
+		public LantaRia(string connection) : 
+				base(connection, mappingSource)
+		{
+		}
+		
+		public LantaRia(System.Data.IDbConnection connection) : 
+				base(connection, mappingSource)
+		{
+		}
+		
+		public LantaRia(string connection, System.Data.Linq.Mapping.MappingSource mappingSource) : 
+				base(connection, mappingSource)
+		{
+		}
+		
+		public LantaRia(System.Data.IDbConnection connection, System.Data.Linq.Mapping.MappingSource mappingSource) : 
+				base(connection, mappingSource)
+		{
+		}
+		
+		public System.Data.Linq.Table<Artikal> Artikals
+		{
+			get
+			{
+				return this.GetTable<Artikal>();
+			}
+		}
+		
+		public System.Data.Linq.Table<Konobar> Konobars
+		{
+			get
+			{
+				return this.GetTable<Konobar>();
+			}
+		}
+		
+		public System.Data.Linq.Table<Racun> Racuns
+		{
+			get
+			{
+				return this.GetTable<Racun>();
+			}
+		}
+		
+		public System.Data.Linq.Table<StavkaRacuna> StavkaRacunas
+		{
+			get
+			{
+				return this.GetTable<StavkaRacuna>();
+			}
+		}
+		
+		public System.Data.Linq.Table<TipArtikla> TipArtiklas
+		{
+			get
+			{
+				return this.GetTable<TipArtikla>();
+			}
+		}
+	}
+
+
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.Artikal")]
+	public class Artikal : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private int _ID;
+		
+		private int _IDTipa;
+		
+		private string _NazivArtikla;
+		
+		private double _Cena;
+		
+		private EntitySet<StavkaRacuna> _StavkaRacunas;
+		
+		private EntityRef<TipArtikla> _TipArtikla;
+
+		
+		public Artikal()
+		{
+			this._StavkaRacunas = new EntitySet<StavkaRacuna>(new Action<StavkaRacuna>(this.attach_StavkaRacunas), new Action<StavkaRacuna>(this.detach_StavkaRacunas));
+			this._TipArtikla = default(EntityRef<TipArtikla>);
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", DbType="Int NOT NULL", IsPrimaryKey=true)]
+		public int ID
+		{
+			get
+			{
+				return this._ID;
+			}
+			set
+			{
+				if ((this._ID != value))
+				{
+					this.SendPropertyChanging();
+					this._ID = value;
+					this.SendPropertyChanged("ID");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IDTipa", DbType="Int NOT NULL")]
+		public int IDTipa
+		{
+			get
+			{
+				return this._IDTipa;
+			}
+			set
+			{
+				if ((this._IDTipa != value))
+				{
+					if (this._TipArtikla.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
+					this.SendPropertyChanging();
+					this._IDTipa = value;
+					this.SendPropertyChanged("IDTipa");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_NazivArtikla", DbType="NVarChar(50) NOT NULL", CanBeNull=false)]
+		public string NazivArtikla
+		{
+			get
+			{
+				return this._NazivArtikla;
+			}
+			set
+			{
+				if ((this._NazivArtikla != value))
+				{
+					this.SendPropertyChanging();
+					this._NazivArtikla = value;
+					this.SendPropertyChanged("NazivArtikla");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Cena", DbType="Float NOT NULL")]
+		public double Cena
+		{
+			get
+			{
+				return this._Cena;
+			}
+			set
+			{
+				if ((this._Cena != value))
+				{
+					this.SendPropertyChanging();
+					this._Cena = value;
+					this.SendPropertyChanged("Cena");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="Artikal_StavkaRacuna", Storage="_StavkaRacunas", ThisKey="ID", OtherKey="IDArtikla")]
+		public EntitySet<StavkaRacuna> StavkaRacunas
+		{
+			get
+			{
+				return this._StavkaRacunas;
+			}
+			set
+			{
+				this._StavkaRacunas.Assign(value);
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="TipArtikla_Artikal", Storage="_TipArtikla", ThisKey="IDTipa", OtherKey="ID", IsForeignKey=true)]
+		public TipArtikla TipArtikla
+		{
+			get
+			{
+				return this._TipArtikla.Entity;
+			}
+			set
+			{
+				TipArtikla previousValue = this._TipArtikla.Entity;
+				if (((previousValue != value) 
+							|| (this._TipArtikla.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._TipArtikla.Entity = null;
+						previousValue.Artikals.Remove(this);
+					}
+					this._TipArtikla.Entity = value;
+					if ((value != null))
+					{
+						value.Artikals.Add(this);
+						this._IDTipa = value.ID;
+					}
+					else
+					{
+						this._IDTipa = default(int);
+					}
+					this.SendPropertyChanged("TipArtikla");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void attach_StavkaRacunas(StavkaRacuna entity)
+		{
+			this.SendPropertyChanging();
+			entity.Artikal = this;
+		}
+		
+		private void detach_StavkaRacunas(StavkaRacuna entity)
+		{
+			this.SendPropertyChanging();
+			entity.Artikal = null;
+		}
+	}
+
+
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.Konobar")]
+	public class Konobar : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private int _ID;
+		
+		private string _Username;
+		
+		private string _Password;
+		
+		private EntitySet<Racun> _Racuns;
+
+		
+		public Konobar()
+		{
+			this._Racuns = new EntitySet<Racun>(new Action<Racun>(this.attach_Racuns), new Action<Racun>(this.detach_Racuns));
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", DbType="Int NOT NULL", IsPrimaryKey=true)]
+		public int ID
+		{
+			get
+			{
+				return this._ID;
+			}
+			set
+			{
+				if ((this._ID != value))
+				{
+					this.SendPropertyChanging();
+					this._ID = value;
+					this.SendPropertyChanged("ID");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Username", DbType="NVarChar(50) NOT NULL", CanBeNull=false)]
+		public string Username
+		{
+			get
+			{
+				return this._Username;
+			}
+			set
+			{
+				if ((this._Username != value))
+				{
+					this.SendPropertyChanging();
+					this._Username = value;
+					this.SendPropertyChanged("Username");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Password", DbType="NVarChar(50)")]
+		public string Password
+		{
+			get
+			{
+				return this._Password;
+			}
+			set
+			{
+				if ((this._Password != value))
+				{
+					this.SendPropertyChanging();
+					this._Password = value;
+					this.SendPropertyChanged("Password");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="Konobar_Racun", Storage="_Racuns", ThisKey="ID", OtherKey="IDKonobara")]
+		public EntitySet<Racun> Racuns
+		{
+			get
+			{
+				return this._Racuns;
+			}
+			set
+			{
+				this._Racuns.Assign(value);
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void attach_Racuns(Racun entity)
+		{
+			this.SendPropertyChanging();
+			entity.Konobar = this;
+		}
+		
+		private void detach_Racuns(Racun entity)
+		{
+			this.SendPropertyChanging();
+			entity.Konobar = null;
+		}
+	}
+}
+#pragma warning restore 1591
