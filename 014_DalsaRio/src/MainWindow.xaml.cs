@@ -100,7 +100,7 @@ namespace DalsaRio
                             Ukupno = s.Kolicina * l.Cena
                         };
 
-            listView1.Items.Add(uspit);
+            listView1.Items.Add(uspit.First());
             suma += uspit.First().Ukupno;
             ukupnoLBL.Content = suma;
             kolicinaTB.Clear();

@@ -16,8 +16,8 @@ namespace Kolovkijum.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
-        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=(localdb)\\vizuelno;AttachDbFilename=C:\\Users\\student\\Desktop\\Rad\\Pe" +
-            "tar_Petrovic_00_00\\Kolovkijum\\DalsaRio_IS.mdf;Integrated Security=True")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=(localdb)\\vizuelno;Initial Catalog=DalsaRio_IS;Integrated Security=Tru" +
+            "e")]
         public string DalsaRio_ISConnectionString {
             get {
                 return ((string)(this["DalsaRio_ISConnectionString"]));
