@@ -1,4 +1,5 @@
 extern alias p014;
+extern alias p001;
 
 using System;
 using System.Collections.Generic;
@@ -15,6 +16,7 @@ public class DataContextTests
     public static IEnumerable<object[]> Contexts()
     {
         yield return new object[] { typeof(p014::DalsaRio.LantaRia) };
+        yield return new object[] { typeof(p001::PriraTro.LantaRia) };
     }
 
     static DataContext Open(Type context)

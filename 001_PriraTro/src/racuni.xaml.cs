@@ -9,14 +9,14 @@ namespace PriraTro
 {
     public partial class racuni : Window
     {
-        lantaRia idb;
+        LantaRia idb;
         Konobar konobar;
         /// <summary>
         /// Running bill total in dinars; it is reset only by noviracun.
         /// </summary>
         double cena;
        
-        public racuni(lantaRia idb, Konobar konobar)
+        public racuni(LantaRia idb, Konobar konobar)
         {
             InitializeComponent();
             this.idb = idb;
