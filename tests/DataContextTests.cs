@@ -17,6 +17,7 @@ public class DataContextTests
     {
         yield return new object[] { typeof(p014::DalsaRio.LantaRia) };
         yield return new object[] { typeof(p001::PriraTro.LantaRia) };
+        yield return new object[] { typeof(caffee.CaffeeDataContext) };
     }
 
     static DataContext Open(Type context)

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -19,6 +20,22 @@ namespace caffee
 
             this.PopuniZaDan();
         }
+        /// <summary>
+        /// Each waiter with what they sold on the picked day, today before a day is picked.
+        /// </summary>
+        private void PopuniZaDan()
+        {
+            DateTime dan = datePicker1.SelectedDate ?? DateTime.Today;
+            listView1.ItemsSource = from k in cdc.Konobars
+                                    select new
+                                    {
+                                        Konobar = k.Username,
+                                        Prodato = k.Racuns.Where(r => r.DatumIzdavanja == dan)
+                                            .SelectMany(r => r.StavkaRacunas)
+                                            .Sum(sr => (double?)(sr.Kolicina * sr.Artikal.Cena)) ?? 0
+                                    };
+        }
+
         //method for event that occurs when changing dates datepicker1
         private void datePicker1_SelectedDateChanged(object sender, SelectionChangedEventArgs e)
         {

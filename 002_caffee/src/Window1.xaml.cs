@@ -81,14 +81,10 @@ namespace caffee
                 }
 
 
-                // This matches the selected article by name against existing bill lines. If no
-                // line exists yet for it, the loop below adds nothing.
-                var artikli = from s in cdc.StavkaRacunas
-                              join a in cdc.Artikals on s.IDArtikla equals a.ID
+                var artikli = from a in cdc.Artikals
                               where a.NazivArtikla == n.NazivArtikla
                               select new
                               {
-                                  s,
                                   a
                               };
 
@@ -111,7 +107,7 @@ namespace caffee
                 }
 
 
-                lstStavki.Items.Add(Stavke);
+                lstStavki.Items.Add(Stavke.First());
 
                 // The label shows broj, which keeps growing across additions; clearing the list
                 // does not reset it.
