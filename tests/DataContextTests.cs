@@ -1,5 +1,6 @@
 extern alias p014;
 extern alias p001;
+extern alias p003;
 
 using System;
 using System.Collections.Generic;
@@ -18,6 +19,7 @@ public class DataContextTests
         yield return new object[] { typeof(p014::DalsaRio.LantaRia) };
         yield return new object[] { typeof(p001::PriraTro.LantaRia) };
         yield return new object[] { typeof(caffee.CaffeeDataContext) };
+        yield return new object[] { typeof(p003::PriraTro.PriratroDataContext) };
     }
 
     static DataContext Open(Type context)

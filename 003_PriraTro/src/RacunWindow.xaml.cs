@@ -66,11 +66,10 @@ namespace PriraTro
                     racun.Add(sr);
                     // Running total, e.g. 3 pieces at 120 add 360; an unknown ArtikalID adds 0.
                     iznos +=  kol * (from x in idc.Artikals where x.ID == ArtikalID select x.Cena).FirstOrDefault();
-                    // The item is added as a query, so the row runs it when displayed and reads
-                    // Kolicina from this line.
+                    // The row shown is the query's one result, with Kolicina from this line.
                     var q = from x in idc.Artikals where x.ID==sr.IDArtikla select new { Naziv=x.NazivArtikla,Kolicina=(sr.Kolicina),CenaK=x.Cena,CenaU=x.Cena*(sr.Kolicina)};
 
-                    prikazlv.Items.Add(q);
+                    prikazlv.Items.Add(q.First());
                 }
                 catch (Exception)
                 {
@@ -87,11 +86,12 @@ namespace PriraTro
             // the next add or new bill.
             kolicinatxt.Text = "";
             prikazlv.Items.Clear();
-            iznos = 0.0;
 
             Racun r = new Racun();
             r.DatumIzdavanja = DateTime.Now;
             r.IDKonobara=KonobarID;
+            r.Zbir = iznos;
+            iznos = 0.0;
 
             idc.Racuns.InsertOnSubmit(r);
             // The bill must be saved first so its generated ID exists before the lines point to
