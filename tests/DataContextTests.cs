@@ -20,6 +20,7 @@ public class DataContextTests
         yield return new object[] { typeof(p001::PriraTro.LantaRia) };
         yield return new object[] { typeof(caffee.CaffeeDataContext) };
         yield return new object[] { typeof(p003::PriraTro.PriratroDataContext) };
+        yield return new object[] { typeof(Kolovkijum.KafeDataContext) };
     }
 
     static DataContext Open(Type context)

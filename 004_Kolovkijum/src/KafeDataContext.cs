@@ -15,8 +15,7 @@ namespace Kolovkijum
 		private static System.Data.Linq.Mapping.MappingSource mappingSource = new AttributeMappingSource();
 		
 		/// <summary>
-		/// Uses the connection string from application settings, which attaches the database file
-		/// by an absolute path.
+		/// Uses the connection string from application settings.
 		/// </summary>
 		public KafeDataContext() : 
 				base(global::Kolovkijum.Properties.Settings.Default.DalsaRio_ISConnectionString, mappingSource)
