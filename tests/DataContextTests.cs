@@ -21,6 +21,7 @@ public class DataContextTests
         yield return new object[] { typeof(caffee.CaffeeDataContext) };
         yield return new object[] { typeof(p003::PriraTro.PriratroDataContext) };
         yield return new object[] { typeof(Kolovkijum.KafeDataContext) };
+        yield return new object[] { typeof(BradaLix.DataClasses1DataContext) };
     }
 
     static DataContext Open(Type context)
