@@ -22,6 +22,7 @@ public class DataContextTests
         yield return new object[] { typeof(p003::PriraTro.PriratroDataContext) };
         yield return new object[] { typeof(Kolovkijum.KafeDataContext) };
         yield return new object[] { typeof(BradaLix.DataClasses1DataContext) };
+        yield return new object[] { typeof(Kolokvijum.PriraTroDataContext) };
     }
 
     static DataContext Open(Type context)

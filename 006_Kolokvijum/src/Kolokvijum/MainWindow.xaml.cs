@@ -5,7 +5,7 @@ using System.Windows.Controls;
 using System.Data.SqlClient;
 
 
-namespace kolokvijum
+namespace Kolokvijum
 {
     /// <summary>
     /// Interaction logic for MainWindow.xaml
@@ -15,10 +15,10 @@ namespace kolokvijum
         public MainWindow()
         {
             InitializeComponent();
-            kdc = new KaficDataContext();
+            kdc = new PriraTroDataContext();
             txtKorisnickoIme.Focus();
         }
-        KaficDataContext kdc;
+        PriraTroDataContext kdc;
         private void btnLogujSe_Click(object sender, RoutedEventArgs e)
         {
             string imeK = txtKorisnickoIme.Text;

@@ -1,11 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Data.SqlClient;
 
-namespace kolokvijum
+namespace Kolokvijum
 {
     /// <summary>
     /// Interaction logic for NoviWindow.xaml
@@ -16,12 +17,16 @@ namespace kolokvijum
         {
             InitializeComponent();
         }
-        KaficDataContext kdc;
+        PriraTroDataContext kdc;
         int flag;
         double ukupnaCena;
 
         string konobar;
-        public NoviWindow(KaficDataContext ka,string kon) : this()
+        /// <summary>
+        /// The lines of the open bill, each with its article and quantity as it was added.
+        /// </summary>
+        List<StavkaRacuna> stavke = new List<StavkaRacuna>();
+        public NoviWindow(PriraTroDataContext ka,string kon) : this()
         {
             flag = 0;
             konobar = kon;
@@ -94,7 +99,8 @@ namespace kolokvijum
 
             ukupnaCena += ra;
 
-            lst1.Items.Add(t);
+            lst1.Items.Add(t.FirstOrDefault());
+            stavke.Add(new StavkaRacuna { IDArtikla = kdc.Artikals.Where(s => s.NazivArtikla.Equals(str)).Select(s => s.ID).First(), Kolicina = kol });
 
             lblUkupnaCena.Content = ukupnaCena;
 
@@ -105,6 +111,13 @@ namespace kolokvijum
 
         private void btnStampajRacun_Click(object sender, RoutedEventArgs e)
         {
+            Racun r = new Racun();
+            r.DatumIzdavanja = DateTime.Now;
+            r.IDKonobara = kdc.Konobars.Where(s => s.Username.Equals(konobar)).Select(s => s.ID).First();
+            r.StavkaRacunas.AddRange(stavke);
+            kdc.Racuns.InsertOnSubmit(r);
+            kdc.SubmitChanges();
+            nov_Click_1(sender, e);
         }
 
         private void MenuItem_Click_1(object sender, RoutedEventArgs e)
@@ -116,6 +129,7 @@ namespace kolokvijum
         {
 
             lst1.Items.Clear();
+            stavke.Clear();
             ukupnaCena = 0.0;
             lblUkupnaCena.Content = "0.0";
         }

@@ -10,12 +10,17 @@ namespace Kolokvijum
     /// </summary>
     public partial class PregledRacuna : Window
     {
-        KafeDataContext kdc;
-        public PregledRacuna(KafeDataContext kdc)
+        PriraTroDataContext kdc;
+        public PregledRacuna(PriraTroDataContext kdc)
         {
             InitializeComponent();
             this.kdc = kdc;
             najboljiRadnik();
+        }
+
+        private void najboljiRadnik()
+        {
+            lbRadnikPromet.Content = CaffePregled.NajboljiKonobar(kdc);
         }
 
         private void datePicker1_SelectedDateChanged(object sender, SelectionChangedEventArgs e)

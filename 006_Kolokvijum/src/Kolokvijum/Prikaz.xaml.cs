@@ -12,12 +12,12 @@ namespace Kolokvijum
     /// </summary>
     public partial class Prikaz : Window
     {
-        KafeDataContext kdc;
+        PriraTroDataContext kdc;
         Konobar konobar;
         Racun r = null;
         double ukupno;
         List<Artikal> lista;
-        public Prikaz(KafeDataContext kdc, Konobar k)
+        public Prikaz(PriraTroDataContext kdc, Konobar k)
         {
             InitializeComponent();
 

@@ -1,4 +1,4 @@
-namespace kolokvijum.Properties {
+namespace Kolokvijum.Properties {
     
     
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
