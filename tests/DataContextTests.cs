@@ -23,6 +23,7 @@ public class DataContextTests
         yield return new object[] { typeof(Kolovkijum.KafeDataContext) };
         yield return new object[] { typeof(BradaLix.DataClasses1DataContext) };
         yield return new object[] { typeof(Kolokvijum.PriraTroDataContext) };
+        yield return new object[] { typeof(SelbeRen.CaffeDataContext) };
     }
 
     static DataContext Open(Type context)

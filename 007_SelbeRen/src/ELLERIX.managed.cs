@@ -1,5 +1,7 @@
 namespace SelbeRen
 {
+    using System;
+    using System.Collections.Generic;
     using System.Linq;
     using System.Windows;
     using System.Windows.Controls;
@@ -8,6 +10,8 @@ namespace SelbeRen
     {
         private CaffeDataContext baza;
         private Konobar konobar;
+        private List<StavkaRacuna> stavke = new List<StavkaRacuna>();
+        private double ukupno = 0;
 
         public ELLERIX(CaffeDataContext baza, Konobar k)
         {
@@ -49,7 +53,6 @@ namespace SelbeRen
         {
             int p = 0;
             int.TryParse(txtKolicina.Text, out p);
-            double ukupno = 0;
 
             Artikal artikal = cbNazivArtikla.SelectedItem as Artikal;
 
@@ -65,17 +68,10 @@ namespace SelbeRen
                                  suma = a.Cena * p
                              };
 
-                lvArtikli.Items.Add(stavka);
-
-                int brojac = lvArtikli.Items.Count;
-                for (int i = 0; i < brojac; i ++)
-                {
-                    foreach (var item in stavka)
-                    {
-                        ukupno += item.suma;
-                    }
-                }
-
+                var red = stavka.First();
+                lvArtikli.Items.Add(red);
+                stavke.Add(new StavkaRacuna { IDArtikla = artikal.ID, Kolicina = p });
+                ukupno += red.suma;
                 lblNovac.Content = ukupno;
             }
         }
@@ -88,6 +84,8 @@ namespace SelbeRen
         private void NovRacun_Click_1(object sender, RoutedEventArgs e)
         {
             lvArtikli.Items.Clear();
+            stavke.Clear();
+            ukupno = 0;
             lblNovac.Content = 0d;
             txtKolicina.Text = "";
         }
@@ -99,6 +97,13 @@ namespace SelbeRen
 
         private void btnStampajRacun_Click(object sender, RoutedEventArgs e)
         {
+            Racun r = new Racun();
+            r.DatumIzdavanja = DateTime.Now;
+            r.IDKonobara = konobar.ID;
+            r.StavkaRacunas.AddRange(stavke);
+            baza.Racuns.InsertOnSubmit(r);
+            baza.SubmitChanges();
+            NovRacun_Click_1(sender, e);
 
         }
 

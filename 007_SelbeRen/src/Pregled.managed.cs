@@ -15,6 +15,20 @@ namespace SelbeRen
             puniListu();
         }
 
+        /// <summary>
+        /// Every bill with its waiter, date and total.
+        /// </summary>
+        private void puniListu()
+        {
+            lvPregled.ItemsSource = from r in baza.Racuns
+                                    select new
+                                    {
+                                        Konobar = r.Konobar.Username,
+                                        r.DatumIzdavanja,
+                                        Ukupno = r.StavkaRacunas.Sum(sr => (double?)(sr.Kolicina * sr.Artikal.Cena)) ?? 0
+                                    };
+        }
+
         private void datum_SelectedDateChanged_1(object sender, SelectionChangedEventArgs e)
         {
             var suma = from r in baza.Racuns
