@@ -24,6 +24,7 @@ public class DataContextTests
         yield return new object[] { typeof(BradaLix.DataClasses1DataContext) };
         yield return new object[] { typeof(Kolokvijum.PriraTroDataContext) };
         yield return new object[] { typeof(SelbeRen.CaffeDataContext) };
+        yield return new object[] { typeof(vizuelno.vizuelnoLinqDataContext) };
     }
 
     static DataContext Open(Type context)

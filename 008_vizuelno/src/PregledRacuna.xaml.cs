@@ -1,4 +1,6 @@
 namespace vizuelno {
+    using System;
+    using System.Linq;
     using System.Linq.Expressions;
     using System.Windows;
     using System.Windows.Controls;
@@ -11,6 +13,11 @@ namespace vizuelno {
     public partial class PregledRacuna : Window {
         
         private vizuelnoLinqDataContext dbc;
+
+        public PregledRacuna() {
+            InitializeComponent();
+            dbc = new vizuelnoLinqDataContext();
+        }
         
         /// <summary>
         /// Runs whenever the picked date changes. DatumPolje.Text is the date in the picker's
@@ -18,6 +25,17 @@ namespace vizuelno {
         /// </summary>
         private void DatumPolje_SelectedDateChanged(object sender, SelectionChangedEventArgs e) {
             string Datum = DatumPolje.Text;
+            DateTime dan = DatumPolje.SelectedDate ?? DateTime.Today;
+            var racuni = (from r in dbc.Racuns
+                          where r.DatumIzdavanja == dan
+                          select new {
+                              r.ID,
+                              Konobar = r.Konobar.Username,
+                              r.DatumIzdavanja,
+                              Ukupno = r.StavkaRacunas.Sum(sr => (double?)(sr.Kolicina * sr.Artikal.Cena)) ?? 0
+                          }).ToList();
+            dataGrid1.ItemsSource = racuni;
+            UkupnoParaLabel.Content = racuni.Sum(r => r.Ukupno);
         }
     }
 }

@@ -1,5 +1,7 @@
 namespace vizuelno
 {
+	using System;
+	using System.Collections.Generic;
 	using System.Linq;
 	using System.Linq.Expressions;
 	using System.Windows;
@@ -15,6 +17,8 @@ namespace vizuelno
 		Konobar konobar;
 
 		vizuelnoLinqDataContext dbc = new vizuelnoLinqDataContext();
+		List<StavkaRacuna> stavke = new List<StavkaRacuna>();
+		double ukupno = 0;
 
 		public priraTro(Konobar konb)
 		{
@@ -78,6 +82,14 @@ namespace vizuelno
 			
 		}
 
+		/// <summary>
+		/// Fills the article combo for the chosen type, as choosing a type does.
+		/// </summary>
+		private void osveziListu()
+		{
+			TipArtiklaCombo_SelectionChanged(TipArtiklaCombo, null);
+		}
+
 		private void NazivArtiklaCombo_SelectionChanged(object sender, SelectionChangedEventArgs e)
 		{
 		}
@@ -99,6 +111,30 @@ namespace vizuelno
 			// The quantity is shown exactly as typed, without parsing, and the price is the unit
 			// price, not price times quantity.
 			GlavnaLista.Items.Add(new { Artikal = artikal, Kolicina = kolicina, Cena = cena.ToString() });
+			int kol;
+			int.TryParse(kolicina, out kol);
+			stavke.Add(new StavkaRacuna { IDArtikla = dbc.Artikals.Where(art => art.NazivArtikla == artikal).Select(art => art.ID).FirstOrDefault(), Kolicina = kol });
+			ukupno += cena * kol;
+			UkupnoParaLabela.Content = ukupno;
+		}
+
+		private void NovRacun_Click(object sender, RoutedEventArgs e)
+		{
+			GlavnaLista.Items.Clear();
+			stavke.Clear();
+			ukupno = 0;
+			UkupnoParaLabela.Content = ukupno;
+		}
+
+		private void StampajRacunDugme_Click(object sender, RoutedEventArgs e)
+		{
+			Racun r = new Racun();
+			r.DatumIzdavanja = DateTime.Now;
+			r.IDKonobara = konobar.ID;
+			r.StavkaRacunas.AddRange(stavke);
+			dbc.Racuns.InsertOnSubmit(r);
+			dbc.SubmitChanges();
+			NovRacun_Click(sender, e);
 		}
 
 		private void Pregled_Click(object sender, RoutedEventArgs e)
