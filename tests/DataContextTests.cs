@@ -1,6 +1,7 @@
 extern alias p014;
 extern alias p001;
 extern alias p003;
+extern alias p009;
 
 using System;
 using System.Collections.Generic;
@@ -25,6 +26,7 @@ public class DataContextTests
         yield return new object[] { typeof(Kolokvijum.PriraTroDataContext) };
         yield return new object[] { typeof(SelbeRen.CaffeDataContext) };
         yield return new object[] { typeof(vizuelno.vizuelnoLinqDataContext) };
+        yield return new object[] { typeof(p009::DalsaRio.DBCaffeeDataContext) };
     }
 
     static DataContext Open(Type context)
