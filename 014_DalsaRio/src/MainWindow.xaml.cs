@@ -100,7 +100,7 @@ namespace DalsaRio
                             Ukupno = s.Kolicina * l.Cena
                         };
 
-            listView1.Items.Add(uspit.First());
+            listView1.Items.Add(uspit);
             suma += uspit.First().Ukupno;
             ukupnoLBL.Content = suma;
             kolicinaTB.Clear();
