@@ -27,6 +27,7 @@ public class DataContextTests
         yield return new object[] { typeof(SelbeRen.CaffeDataContext) };
         yield return new object[] { typeof(vizuelno.vizuelnoLinqDataContext) };
         yield return new object[] { typeof(p009::DalsaRio.DBCaffeeDataContext) };
+        yield return new object[] { typeof(WpfApplication1.CaffeDataContext) };
     }
 
     static DataContext Open(Type context)

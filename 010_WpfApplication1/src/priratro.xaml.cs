@@ -13,14 +13,14 @@ namespace WpfApplication1
     public partial class PriraTro : Window
     {
 
-        DataClasses1DataContext dc;
+        CaffeDataContext dc;
         Konobar konobar;
         Racun racun;
 
         double sumaUkupna;
         List<StavkaRacuna> stavkeracuna;
 
-        public PriraTro(DataClasses1DataContext dc, Konobar konobar)
+        public PriraTro(CaffeDataContext dc, Konobar konobar)
         {
             InitializeComponent();
             this.dc=dc;
