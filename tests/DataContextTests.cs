@@ -28,6 +28,7 @@ public class DataContextTests
         yield return new object[] { typeof(vizuelno.vizuelnoLinqDataContext) };
         yield return new object[] { typeof(p009::DalsaRio.DBCaffeeDataContext) };
         yield return new object[] { typeof(WpfApplication1.CaffeDataContext) };
+        yield return new object[] { typeof(kolokIII.DalsaRioDataContext) };
     }
 
     static DataContext Open(Type context)
