@@ -29,6 +29,7 @@ public class DataContextTests
         yield return new object[] { typeof(p009::DalsaRio.DBCaffeeDataContext) };
         yield return new object[] { typeof(WpfApplication1.CaffeDataContext) };
         yield return new object[] { typeof(kolokIII.DalsaRioDataContext) };
+        yield return new object[] { typeof(ZenteVan.KafeDataContext) };
     }
 
     static DataContext Open(Type context)

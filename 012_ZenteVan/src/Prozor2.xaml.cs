@@ -43,6 +43,16 @@ namespace ZenteVan
             }
         }
 
+        /// <summary>
+        /// Shows the waiter who sold most.
+        /// </summary>
+        private void PostaviRadnika()
+        {
+            txtRadnik.Content = (from k in kdc.Konobars
+                                 orderby k.Racuns.SelectMany(r => r.StavkaRacunas).Sum(sr => (double?)(sr.Kolicina * sr.Artikal.Cena)) descending
+                                 select k.Username).FirstOrDefault();
+        }
+
         //svi konobari inputovani za taj datum i njihova cena
         private void dpDatum_SelectedDateChanged(object sender, SelectionChangedEventArgs e)
         {
