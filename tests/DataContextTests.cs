@@ -30,6 +30,7 @@ public class DataContextTests
         yield return new object[] { typeof(WpfApplication1.CaffeDataContext) };
         yield return new object[] { typeof(kolokIII.DalsaRioDataContext) };
         yield return new object[] { typeof(ZenteVan.KafeDataContext) };
+        yield return new object[] { typeof(Logovanje_PriraTro.bazaDataContext) };
     }
 
     static DataContext Open(Type context)

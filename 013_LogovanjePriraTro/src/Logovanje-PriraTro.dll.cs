@@ -250,6 +250,7 @@ namespace Logovanje_PriraTro {
         private void MenuItem_Click_2(object sender, System.Windows.RoutedEventArgs e) {
             this.lbUkupno.Content = "Ukupno:";
             this.txtKolicina.Text = "";
+            stavkeRacunaList.Clear();
             this.lvStavke.ItemsSource = null;
         }
         
@@ -327,7 +328,26 @@ namespace Logovanje_PriraTro {
             dajNajboljeg();
         }
         
+        /// <summary>
+        /// Each waiter with what they sold.
+        /// </summary>
+        private void popuniListView() {
+            this.lvKonobari.ItemsSource =
+                from konobar in this.baza.Konobars
+                select new {
+                    Konobar = konobar.Username,
+                    Prodato = konobar.Racuns.SelectMany((r) => r.StavkaRacunas).Sum((sr) => (double?)(sr.Kolicina * sr.Artikal.Cena)) ?? 0
+                };
+        }
+        
+        /// <summary>
+        /// The waiter who sold most.
+        /// </summary>
         private void dajNajboljeg() {
+            this.lbnajboljiRadnik.Content = (
+                from konobar in this.baza.Konobars
+                orderby konobar.Racuns.SelectMany((r) => r.StavkaRacunas).Sum((sr) => (double?)(sr.Kolicina * sr.Artikal.Cena)) descending
+                select konobar.Username).FirstOrDefault();
         }
         
         private void dpDatum_SelectedDateChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e) {
