@@ -2,6 +2,7 @@ extern alias p014;
 extern alias p001;
 extern alias p003;
 extern alias p009;
+extern alias p015;
 
 using System;
 using System.Collections.Generic;
@@ -31,6 +32,7 @@ public class DataContextTests
         yield return new object[] { typeof(kolokIII.DalsaRioDataContext) };
         yield return new object[] { typeof(ZenteVan.KafeDataContext) };
         yield return new object[] { typeof(Logovanje_PriraTro.bazaDataContext) };
+        yield return new object[] { typeof(p015::PriraTro.DataClassesDataContext) };
     }
 
     static DataContext Open(Type context)

@@ -10,13 +10,13 @@ namespace PriraTro
     /// </summary>
     public partial class MainWindow : Window
     {
-        CaffeeDataContext cdc;
+        DataClassesDataContext cdc;
 
         public MainWindow()
         {
             InitializeComponent();
 
-            cdc = new CaffeeDataContext();
+            cdc = new DataClassesDataContext();
         }
 
         private void btnLogIn_Click(object sender, RoutedEventArgs e)

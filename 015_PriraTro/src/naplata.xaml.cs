@@ -11,12 +11,12 @@ namespace PriraTro
     /// </summary>
     public partial class Naplata : Window
     {
-        CaffeeDataContext cdc;
+        DataClassesDataContext cdc;
         Konobar konobar;
         double ukupnaCena = 0;
         List<StavkaRacuna> stavkaRacunaLista = new List<StavkaRacuna>();
 
-        public Naplata(CaffeeDataContext cdc, Konobar konobar)
+        public Naplata(DataClassesDataContext cdc, Konobar konobar)
         {
             InitializeComponent();
             this.cdc = cdc;

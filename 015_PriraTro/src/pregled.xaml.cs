@@ -11,9 +11,9 @@ namespace PriraTro
     /// </summary>
     public partial class Pregled : Window
     {
-        CaffeeDataContext cdc;
+        DataClassesDataContext cdc;
 
-        public Pregled(CaffeeDataContext cdc)
+        public Pregled(DataClassesDataContext cdc)
         {
             InitializeComponent();
             this.cdc = cdc;
