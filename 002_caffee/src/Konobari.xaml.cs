@@ -39,7 +39,7 @@ namespace caffee
         //method for event that occurs when changing dates datepicker1
         private void datePicker1_SelectedDateChanged(object sender, SelectionChangedEventArgs e)
         {
-            //displaying the sum of prices of items on bills issued that day
+            //displaying the sum of quantity times price of items on bills issued that day
             var suma = cdc.Racuns
                 .Where(s => s.DatumIzdavanja == datePicker1.SelectedDate)
                 .Join(cdc.StavkaRacunas,
@@ -49,16 +49,11 @@ namespace caffee
                 .Join(cdc.Artikals,
                 h => h.sr.IDArtikla,
                 a2 => a2.ID,
-                (h, a2) => a2.Cena).Sum();
+                (h, a2) => (double?)(h.sr.Kolicina * a2.Cena)).Sum() ?? 0;
 
-            // A total of zero leaves the label showing the previously picked day's total; only
-            // dates with priced items update it.
-            if (suma > 0)
-            {
-                this.PopuniZaDan();
-                // Written with no space, so a total of 450 shows as "450din".
-                UkupnoNaDan.Content = suma + "din";
-            }
+            this.PopuniZaDan();
+            // Written with no space, so a total of 450 shows as "450din".
+            UkupnoNaDan.Content = suma + "din";
         }
     }
 }

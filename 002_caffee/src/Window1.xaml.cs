@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -15,6 +16,8 @@ namespace caffee
         double broj=0;
         //ukupan buyr narucenih artikala
         CaffeeDataContext cdc;
+        //racun koji se kuca, sa stavkama dodatim preko Dodaj stavku
+        Racun racun = new Racun();
 
         public Window1(string x)
         {            
@@ -59,9 +62,12 @@ namespace caffee
         private void btnStampajRacun_Click(object sender, RoutedEventArgs e)
         {
             //stampaj racun 
-            txtK.Text = "";
-            lblUkupno.Content = null;
-            lstStavki.Items.Clear();
+            racun.DatumIzdavanja = DateTime.Today;
+            string username = lblKonobar.Content as string;
+            racun.Konobar = cdc.Konobars.First(k => k.Username == username);
+            cdc.Racuns.InsertOnSubmit(racun);
+            cdc.SubmitChanges();
+            NoviRacun(sender, e);
         }
 
         private void btnDodajStavku_Click(object sender, RoutedEventArgs e)
@@ -105,12 +111,11 @@ namespace caffee
                     broj += y.ukupnacena;
                     break;
                 }
+                racun.StavkaRacunas.Add(new StavkaRacuna { IDArtikla = n.ID, Kolicina = Kolicina });
 
 
                 lstStavki.Items.Add(Stavke.First());
 
-                // The label shows broj, which keeps growing across additions; clearing the list
-                // does not reset it.
                 lblUkupno.Content = broj + " din";
                 
 
@@ -130,6 +135,8 @@ namespace caffee
             txtK.Text = "";
             lblUkupno.Content = null;
             lstStavki.Items.Clear();
+            broj = 0;
+            racun = new Racun();
         }
 
         private void Izlaz(object sender, RoutedEventArgs e)
