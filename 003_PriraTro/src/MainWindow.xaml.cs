@@ -20,20 +20,19 @@ namespace PriraTro
 
           private void date_SelectedDateChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
           {
-               pregledlv.Items.Clear();
                iznoslbl.Content = "";
                bestlbl.Content="";
 
                datum = date.SelectedDate;
                // Matches the stored issue time exactly, so only bills whose DatumIzdavanja equals
                // the picked date's midnight are found, not the whole day.
-               var q = from x in idc.Racuns where x.DatumIzdavanja == (DateTime)datum select x.Zbir;
+               var q = from x in idc.Racuns where x.DatumIzdavanja == (DateTime)datum select (double?)x.Zbir;
 
                // Shows the ID of the lowest-total bill for that date; with no bills, Min over an
                // empty set may throw.
                bestlbl.Content = (from x in idc.Racuns where x.DatumIzdavanja == (DateTime)datum where x.Zbir == (from x1 in idc.Racuns where x1.DatumIzdavanja == (DateTime)datum select x1.Zbir).Min() select x.ID).FirstOrDefault();
-               // Sum runs the query above and adds all totals for the matching bills.
-               iznoslbl.Content = q.Sum();
+               // Sum runs the query above and adds all totals for the matching bills, 0 for none.
+               iznoslbl.Content = q.Sum() ?? 0;
                pregledlv.ItemsSource = (from x in idc.Racuns where x.DatumIzdavanja == (DateTime)datum select x);
           }
      }

@@ -83,8 +83,6 @@ namespace PriraTro
 
         private void racunbtn_Click(object sender, RoutedEventArgs e)
         {
-            // The total label is not reset here, so it keeps showing the last bill's amount until
-            // the next add or new bill.
             kolicinatxt.Text = "";
             prikazlv.Items.Clear();
 
@@ -93,6 +91,7 @@ namespace PriraTro
             r.IDKonobara=KonobarID;
             r.Zbir = iznos;
             iznos = 0.0;
+            Iznoslbl.Content = iznos + " din";
 
             idc.Racuns.InsertOnSubmit(r);
             // The bill must be saved first so its generated ID exists before the lines point to
