@@ -85,15 +85,16 @@ namespace Kolovkijum
         private void button1_Click(object sender, RoutedEventArgs e)
         {
             ItemCollection items = lvRacun.Items;
-            // Every bill line becomes its own Racun with one StavkaRacuna, and SubmitChanges runs
-            // once per line.
+            // One Racun for the whole list, with a StavkaRacuna for every bill line, and one
+            // SubmitChanges.
+            Racun r = new Racun();
+            r.IDKonobara = (from ko in kdc.Konobars
+                            where ko.Username == k.Username
+                             select ko.ID).FirstOrDefault();
+            r.DatumIzdavanja = DateTime.Now;
+            kdc.Racuns.InsertOnSubmit(r);
             foreach (var item in items)
             {
-                Racun r = new Racun();
-                r.IDKonobara = (from ko in kdc.Konobars
-                                where ko.Username == k.Username
-                                 select ko.ID).FirstOrDefault();
-                r.DatumIzdavanja = DateTime.Now;
                 StavkaRacuna sr = new StavkaRacuna();
                 // Splitting the anonymous object's text on spaces gives pieces such as "Naziv",
                 // "=", "Kafa", "Cena"; the name runs from index 3 up to the piece before "Cena".
@@ -114,11 +115,10 @@ namespace Kolovkijum
                 sr.Kolicina = Convert.ToInt16(kol);
 
                 sr.Racun = r;
-                kdc.Racuns.InsertOnSubmit(r);
                 kdc.StavkaRacunas.InsertOnSubmit(sr);
-                kdc.SubmitChanges();
 
             }
+            kdc.SubmitChanges();
         }
 
         private void Izlaz(object sender, RoutedEventArgs e)
