@@ -77,8 +77,8 @@ namespace DalsaRio
             r.DatumIzdavanja = DateTime.Now;
             r.IDKonobara = idKonobara;
             db.Racuns.InsertOnSubmit(r);
-            // The bill is submitted before any line is built, so the row exists when each line's
-            // IDRacuna is looked up below.
+            // The bill is submitted before any line is built, so its ID exists when each line's
+            // IDRacuna is set below.
             db.SubmitChanges();
 
             foreach (object item in LVracun.Items)
@@ -93,17 +93,8 @@ namespace DalsaRio
                     idArtikla = id;
                     break;
                 }
-                // The new bill's ID is found again by its issue time and waiter ID. So this relies
-                // on the pair matching the row saved above.
-                var racunIds = from rc in db.Racuns
-                               where rc.DatumIzdavanja == r.DatumIzdavanja && rc.IDKonobara == r.IDKonobara
-                               select rc.ID;
-                int idRacuna = 0;
-                foreach (int id in racunIds)
-                {
-                    idRacuna = id;
-                    break;
-                }
+                // SubmitChanges above filled in the new bill's ID.
+                int idRacuna = r.ID;
                 sr = new StavkaRacuna();
                 sr.IDArtikla = idArtikla;
                 // This takes the quantity from the second field of that object, so Kolicina must
