@@ -77,8 +77,8 @@ namespace kolokIII
                     }
                     
                 }
-                // Shows only the article just added, not the whole bill.
-                MainListView.ItemsSource = na;
+                // Shows every line of the bill, one text row each.
+                MainListView.ItemsSource = rac.Where(l => l != null).Select(l => new { l.id, l.NazivArtikla, l.Kolicina, l.Cena, l.CenaUkupno }).ToList();
 
                 foreach (var nas in na)
                 {
@@ -92,11 +92,12 @@ namespace kolokIII
 
         private void BTNStampaj_Click(object sender, RoutedEventArgs e)
         {
-            // Only the header with today's date and the waiter is stored; the in-memory lines are
-            // not written as bill items.
+            // The bill with today's date and the waiter, and each in-memory line as its item.
             Racun racun = new Racun();
             racun.DatumIzdavanja = DateTime.Today;
             racun.IDKonobara = id_konob;
+            foreach (InvoiceLine l in rac.Where(x => x != null))
+                racun.StavkaRacunas.Add(new StavkaRacuna { IDArtikla = l.id, Kolicina = l.Kolicina });
             baza.Racuns.InsertOnSubmit(racun);
             baza.SubmitChanges();
             // Clears the bill only after the save returns, so a failed submit keeps the lines and
