@@ -227,6 +227,7 @@ namespace Logovanje_PriraTro {
                 this.baza.StavkaRacunas.InsertOnSubmit(sr);
                 this.baza.SubmitChanges();
             }
+            stavkeRacunaList.Clear();
             var stavkaArtikla =
                 from sr in this.baza.StavkaRacunas
                 where (sr.IDRacuna == idRacuna)
