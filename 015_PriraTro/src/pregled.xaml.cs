@@ -64,7 +64,7 @@ namespace PriraTro
 
             List<Konobar> konobars = new List<Konobar>();
             List<double> ukupnocokonobar = new List<double>();
-            foreach (Konobar item in konobars)
+            foreach (Konobar item in konobari)
             {
                 konobars.Add(item);
                 ukupnocokonobar.Add(0);
@@ -98,6 +98,8 @@ namespace PriraTro
             cene.Clear();
 
             labelUkupnacena.Content = "" + sum + " din.";
+            // The waiter with the largest total that day; none on a day without bills.
+            labelRadnik.Content = sum > 0 ? konobars[ukupnocokonobar.IndexOf(ukupnocokonobar.Max())].Username : "";
         }
     }
 }
