@@ -57,9 +57,17 @@ namespace Kolovkijum
         {
             TipArtikla t = cmbTip.SelectedItem as TipArtikla;
             Artikal a = cmbNaziv.SelectedItem as Artikal;
-           // Convert.ToInt16 throws on empty or non-numeric text and on values outside the Int16
-           // range.
-           int kol = Convert.ToInt16(txtKolicina.Text);
+            // Without an article, for a type that has none, nothing is added.
+            if (a == null)
+                return;
+            short kol;
+            // Empty or non-numeric text, or a value outside the Int16 range that the save reads
+            // back, adds no line.
+            if (!short.TryParse(txtKolicina.Text, out kol))
+            {
+                MessageBox.Show("Niste uneli broj za kolicinu!");
+                return;
+            }
             // Each line is an anonymous object, and the save handler later reads its fields back
             // from its ToString text.
             var art = from ar in kdc.Artikals
@@ -84,6 +92,9 @@ namespace Kolovkijum
 
         private void button1_Click(object sender, RoutedEventArgs e)
         {
+            // With no waiter signed in there is no bill to issue.
+            if (k == null)
+                return;
             ItemCollection items = lvRacun.Items;
             // One Racun for the whole list, with a StavkaRacuna for every bill line, and one
             // SubmitChanges.

@@ -31,7 +31,7 @@ namespace Kolovkijum
                 return;
             DateTime dt = (DateTime)dp1.SelectedDate;
             
-            int cena = (from r in kdc.Racuns where dt == r.DatumIzdavanja join sr in kdc.StavkaRacunas on r.ID equals sr.IDRacuna select (int?)sr.Kolicina).Sum() ?? 0;
+            double cena = (from r in kdc.Racuns where dt == r.DatumIzdavanja join sr in kdc.StavkaRacunas on r.ID equals sr.IDRacuna join a in kdc.Artikals on sr.IDArtikla equals a.ID select (double?)(sr.Kolicina * a.Cena)).Sum() ?? 0;
   
             label2.Content = cena;
         }

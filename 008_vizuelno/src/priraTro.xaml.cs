@@ -29,7 +29,7 @@ namespace vizuelno
 
 		private void About_Click(object sender, RoutedEventArgs e)
 		{
-			MessageBox.Show("ELLERIX Caffe \n" + konobar.Username + " " + konobar.Password + " " + konobar.ID);
+			MessageBox.Show("ELLERIX Caffe \n" + konobar.Username + " " + konobar.ID);
 		}
 
 		private void Izlaz_Click(object sender, RoutedEventArgs e)

@@ -214,8 +214,17 @@ namespace Logovanje_PriraTro {
         private void btnDodajStavku_Click(object sender, System.Windows.RoutedEventArgs e) {
             StavkaRacuna stavkaRacuna = new StavkaRacuna();
             Artikal artikal = this.cmbNazivArtikla.SelectedItem as Artikal;
+            // Nothing is added before an article is picked.
+            if ((artikal == null)) {
+                return;
+            }
+            int kolicina;
+            if ((int.TryParse(this.txtKolicina.Text, out kolicina) == false)) {
+                MessageBox.Show("Niste uneli broj za kolicinu!");
+                return;
+            }
             stavkaRacuna.IDArtikla = artikal.ID;
-            stavkaRacuna.Kolicina = int.Parse(this.txtKolicina.Text);
+            stavkaRacuna.Kolicina = kolicina;
             stavkeRacunaList.Add(stavkaRacuna);
         }
         
@@ -239,7 +248,7 @@ namespace Logovanje_PriraTro {
                     CenaUkupno = (artikal.Cena * ((double)(sr.Kolicina)))
                 };
             double ukupno = (from a in stavkaArtikla
-                             select a.CenaUkupno).Sum();
+                             select (double?)a.CenaUkupno).Sum() ?? 0;
             this.lvStavke.ItemsSource = stavkaArtikla;
             this.lbUkupno.Content = ("Ukupno: " + ukupno);
         }
@@ -352,6 +361,9 @@ namespace Logovanje_PriraTro {
         }
         
         private void dpDatum_SelectedDateChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e) {
+            if ((this.dpDatum.SelectedDate.HasValue == false)) {
+                return;
+            }
             DateTime datum = this.dpDatum.SelectedDate.Value;
             popuniListView(datum);
             popuniPrometNaDan();

@@ -86,8 +86,17 @@ namespace DalsaRio
         {
            
             StavkaRacuna s = new StavkaRacuna();
+            // Without an article, for a type that has none, nothing is added.
+            if (nazivCB.SelectedItem == null)
+                return;
+            int kolicina;
+            if (!int.TryParse(kolicinaTB.Text, out kolicina))
+            {
+                MessageBox.Show("Niste uneli broj za kolicinu!");
+                return;
+            }
             s.IDArtikla = ((Artikal)nazivCB.SelectedItem).ID;
-            s.Kolicina = int.Parse(kolicinaTB.Text);
+            s.Kolicina = kolicina;
             listaStavki.Add(s);
 
             var uspit = from l in db.Artikals
@@ -100,7 +109,7 @@ namespace DalsaRio
                             Ukupno = s.Kolicina * l.Cena
                         };
 
-            listView1.Items.Add(uspit);
+            listView1.Items.Add(uspit.First());
             suma += uspit.First().Ukupno;
             ukupnoLBL.Content = suma;
             kolicinaTB.Clear();
@@ -119,7 +128,8 @@ namespace DalsaRio
 
                 var uraditi2 = from s in db.Racuns
                                select s.ID;
-                int id = uraditi2.Max();
+                // The ID that SubmitChanges filled in, which no other till's bill can take.
+                int id = r.ID;
 
 
 
