@@ -69,8 +69,13 @@ namespace PriraTro
             Artikal a = cmbNaziv.SelectedItem as Artikal;
             if (a != null)
             {
-                // int.Parse throws on empty or non-numeric text.
-                int kol = int.Parse(txtKolicina.Text);
+                int kol;
+                // Empty or non-numeric text adds no line.
+                if (!int.TryParse(txtKolicina.Text, out kol))
+                {
+                    MessageBox.Show("Niste uneli broj za kolicinu!");
+                    return;
+                }
                 // Line total is quantity times unit price, e.g. 3 × 1.50 = 4.50, which is also
                 // added to the running suma.
                 double sum = kol * a.Cena;

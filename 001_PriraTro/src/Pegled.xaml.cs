@@ -25,6 +25,8 @@ namespace PriraTro
 
         private void datePicker1_SelectedDateChanged(object sender, SelectionChangedEventArgs e)
         {
+            if (!datePicker1.SelectedDate.HasValue)
+                return;
             var datum = datePicker1.SelectedDate.Value;
             // The equality match only finds bills whose DatumIzdavanja has a zero time part, as
             // btnStampaj_Click stores it.

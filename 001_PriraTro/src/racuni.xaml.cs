@@ -47,9 +47,11 @@ namespace PriraTro
 
         private void cbArtikal_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            // SelectedItem can be null when the list is rebound or empty, and then reading
-            // artikl.ID throws.
+            // SelectedItem is null when the list is rebound or empty, and then there is no type
+            // to list articles for.
             TipArtikla artikl = (TipArtikla)cbArtikal.SelectedItem;
+            if (artikl == null)
+                return;
             var arti = from a in idb.Artikals
                        where a.IDTipa == artikl.ID
                        select a;
@@ -74,6 +76,8 @@ namespace PriraTro
                 return;
            
             Artikal artikl = (Artikal)cbNaziv.SelectedItem;
+            if (artikl == null)
+                return;
 
             var artikli1 = from a in idb.Artikals
                           where a.ID == artikl.ID

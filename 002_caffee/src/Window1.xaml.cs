@@ -77,7 +77,8 @@ namespace caffee
 
             Artikal n = cmbNA.SelectedItem as Artikal;
 
-            if (txtK.Text != "")
+            // Without an article, for a type that has none, nothing is added.
+            if (txtK.Text != "" && n != null)
             {
                 int Kolicina;
                 // Text that is not an integer adds nothing and shows no message.

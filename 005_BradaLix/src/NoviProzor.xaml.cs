@@ -80,7 +80,7 @@ namespace BradaLix
 
                 // The price column is a double in the database; it is converted to decimal so the
                 // line and running totals use decimal arithmetic.
-                cena =(decimal) kdc.Artikals.Where(x => x.NazivArtikla == naziv).Select(x => x.Cena).FirstOrDefault();
+                cena =(decimal) kdc.Artikals.Where(x => x.NazivArtikla == naziv).Where(x=>x.IDTipa==idtipp).Select(x => x.Cena).FirstOrDefault();
 
                 // Example: price 120 and quantity 3 give a line total of 360, which is also added
                 // to the bill total.

@@ -66,8 +66,10 @@ namespace Kolokvijum
             TipArtikla tip = cbTip.SelectedItem as TipArtikla;
             Artikal artikal = cbNaziv.SelectedItem as Artikal;
             int kolicina = -1;
-            int.TryParse(tbKolicina.Text, out kolicina);
-            // Only acts when both a type and an item are selected.
+            if (!int.TryParse(tbKolicina.Text, out kolicina))
+                kolicina = -1;
+            // Only acts when both a type and an item are selected and the quantity is a whole
+            // number.
             if(tip != null && artikal != null && kolicina != -1)
             {
                 var artikli =    from a in idc.Artikals
@@ -126,6 +128,10 @@ namespace Kolokvijum
             catch (Exception)
             {
                 MessageBox.Show("GRESKA! Nije uneto u bazu!");
+                // The unsaved bill is dropped from the pending inserts, and its lines stay on
+                // screen to be printed again.
+                idc.Racuns.DeleteOnSubmit(r);
+                return;
             }
             // i walks Kolicine in step with Artikli, giving each line the quantity entered with
             // it.
@@ -146,7 +152,7 @@ namespace Kolokvijum
             {
                 MessageBox.Show("GRESKA! Nije uneto u bazu!");
             }
-            // The view is reset whether or not saving succeeded.
+            // Once the bill is saved, the view is reset whether or not its lines were.
             Reset();
         }
 

@@ -87,7 +87,12 @@ namespace Kolokvijum
             if (cmbTipArtikla.SelectedIndex == 1 && cmbNazivArtikla.SelectedIndex == 2)
                 str = "Limunada";
 
-            int kol = int.Parse(txtKolicina.Text);
+            int kol;
+            if (!int.TryParse(txtKolicina.Text, out kol))
+            {
+                MessageBox.Show("Nije uneta kolicina");
+                return;
+            }
 
 
 

@@ -40,8 +40,8 @@ namespace Kolokvijum
                 where r.DatumIzdavanja == datum
                 join sr in kdc.StavkaRacunas on r.ID equals sr.IDRacuna
                 join a in kdc.Artikals on sr.IDArtikla equals a.ID
-                select a.Cena;
-            // Each joined bill line adds its article's Cena once.
+                select a.Cena * sr.Kolicina;
+            // Each joined bill line adds its article's Cena times its Kolicina.
             foreach (var cena in pretraga)
             {
                 double c = (double)cena;

@@ -119,10 +119,16 @@ namespace Kolokvijum
             }
             catch
             {
-                Console.WriteLine("Greska pri ubacivanju proizvoda.");
+                // The lines that were not saved are dropped from the pending inserts, and the bill
+                // stays on screen so that it can be issued again.
+                foreach (StavkaRacuna s in kdc.GetChangeSet().Inserts.OfType<StavkaRacuna>())
+                    kdc.StavkaRacunas.DeleteOnSubmit(s);
+                MessageBox.Show("Greska pri ubacivanju proizvoda.");
+                return;
             }
 
-            // Issuing always opens a fresh bill, which also clears the rows, lista and the total.
+            // Issuing a saved bill opens a fresh one, which also clears the rows, lista and the
+            // total.
             napraviNovRacun();
         }
         private void napraviNovRacun()
@@ -174,6 +180,9 @@ namespace Kolokvijum
             ukupno = 0;
             r.IDKonobara = this.konobar.ID;
             r.DatumIzdavanja = DateTime.Now;
+            // The new bill is saved at once, as napraviNovRacun does, so its lines get its ID.
+            kdc.Racuns.InsertOnSubmit(r);
+            kdc.SubmitChanges();
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.Linq;
 using System.Linq;
 using System.Windows;
@@ -14,6 +15,10 @@ namespace Kolokvijum
         DataClasses1DataContext dc=null;
         Konobar konobar=null;
         double trenutnaCenaRacuna;
+        /// <summary>
+        /// The lines of the open bill, one for each row of listRacun and in the same order.
+        /// </summary>
+        List<StavkaRacuna> stavke = new List<StavkaRacuna>();
 
         public Prozor2(DataClasses1DataContext dc, Konobar konobar)
         {
@@ -53,14 +58,22 @@ namespace Kolokvijum
         }
         private void btnDodajStavku_Click(object sender, RoutedEventArgs e)
         {
-            // Only an empty box is turned away here; any other text goes straight to int.Parse.
+            // An empty box, or text that is not a whole number, is turned away.
             if (txtKolicina.Text == "")
             {
                 MessageBox.Show("Nije uneta kolicina");
                 return;
             }
             Artikal a = cmbNazivArtikla.SelectedItem as Artikal;
-            int kolicina = int.Parse(txtKolicina.Text);
+            // Without an article, for a type that has none, nothing is added.
+            if (a == null)
+                return;
+            int kolicina;
+            if (!int.TryParse(txtKolicina.Text, out kolicina))
+            {
+                MessageBox.Show("Nije uneta kolicina");
+                return;
+            }
             // The line price is quantity times unit price, for example 3 × 120 = 360.
             double cenUkupno = kolicina * a.Cena;
 			
@@ -77,9 +90,9 @@ namespace Kolokvijum
 							  Cena=art.Cena,
 							  UkCena=cenaUkupno
 						  };
-			// Each entry added is a deferred query, not a finished row; it runs against the
-			// database when the ListView displays it.
-			listRacun.Items.Add(strring);
+			// Each entry added is the query's one row, read once.
+			listRacun.Items.Add(strring.First());
+			stavke.Add(new StavkaRacuna { IDArtikla = id, Kolicina = kolicina });
             // This keeps a running bill total, for example 360 + 150 gives 510.
             trenutnaCenaRacuna += cenaUkupno;
             lblUkupno.Content = trenutnaCenaRacuna;
@@ -100,6 +113,7 @@ namespace Kolokvijum
             //izbrisi cantity table i ciscenje racuna listview
             txtKolicina.Clear();
             listRacun.Items.Clear();
+            stavke.Clear();
             trenutnaCenaRacuna=0;
             lblUkupno.Content=trenutnaCenaRacuna;
         }
@@ -116,22 +130,27 @@ namespace Kolokvijum
             // Ubaci reads listRacun.Items, so it has to run before the list is cleared.
             Ubaci();
             listRacun.Items.Clear();
+            stavke.Clear();
             txtKolicina.Clear();
+            trenutnaCenaRacuna = 0;
+            lblUkupno.Content = trenutnaCenaRacuna;
         }
         private void Ubaci()
         {
-            // A separate Racun is inserted and submitted for every list line, so a three-line bill
-            // writes three records, each with its own timestamp.
+            // One Racun for the whole list, with the StavkaRacuna of every list line, and one
+            // SubmitChanges.
+            Racun rac = new Racun();
+            rac.DatumIzdavanja = DateTime.Now;
+            rac.IDKonobara = konobar.ID;
+            dc.Racuns.InsertOnSubmit(rac);
+            int i = 0;
             foreach (var r in listRacun.Items)
             {              
-                Racun rac = new Racun();
-                rac.DatumIzdavanja = DateTime.Now;
-                rac.IDKonobara = konobar.ID;
-                dc.Racuns.InsertOnSubmit(rac);
-                dc.SubmitChanges();
-
-                StavkaRacuna stavka = new StavkaRacuna();
+                StavkaRacuna stavka = stavke[i++];
+                stavka.Racun = rac;
+                dc.StavkaRacunas.InsertOnSubmit(stavka);
             }
+            dc.SubmitChanges();
         }
     }
 }
