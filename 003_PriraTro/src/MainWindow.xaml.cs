@@ -24,8 +24,9 @@ namespace PriraTro
                bestlbl.Content="";
 
                datum = date.SelectedDate;
-               // Matches the stored issue time exactly, so only bills whose DatumIzdavanja equals
-               // the picked date's midnight are found, not the whole day.
+               if (datum == null)
+                    return;
+               // DatumIzdavanja is a date column, so every bill issued on the picked day matches.
                var q = from x in idc.Racuns where x.DatumIzdavanja == (DateTime)datum select (double?)x.Zbir;
 
                // Shows the ID of the lowest-total bill for that date; with no bills, Min over an

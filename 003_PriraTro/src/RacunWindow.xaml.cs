@@ -66,11 +66,10 @@ namespace PriraTro
                     racun.Add(sr);
                     // Running total, e.g. 3 pieces at 120 add 360; an unknown ArtikalID adds 0.
                     iznos +=  kol * (from x in idc.Artikals where x.ID == ArtikalID select x.Cena).FirstOrDefault();
-                    // The item is added as a query, so the row runs it when displayed and reads
-                    // Kolicina from this line.
+                    // The row shown is the query's one result, with Kolicina from this line.
                     var q = from x in idc.Artikals where x.ID==sr.IDArtikla select new { Naziv=x.NazivArtikla,Kolicina=(sr.Kolicina),CenaK=x.Cena,CenaU=x.Cena*(sr.Kolicina)};
 
-                    prikazlv.Items.Add(q);
+                    prikazlv.Items.Add(q.First());
                 }
                 catch (Exception)
                 {

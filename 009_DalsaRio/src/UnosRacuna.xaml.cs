@@ -39,6 +39,13 @@ namespace DalsaRio
 
         private void Bdodaj_Click(object sender, RoutedEventArgs e)
         {
+            int kolicina;
+            // Only a whole number is taken, as printing saves the quantity as one.
+            if (!int.TryParse(TBkolicina.Text, out kolicina))
+            {
+                MessageBox.Show("Niste uneli broj za kolicinu!");
+                return;
+            }
             ListViewItem stavka = new ListViewItem();
             var cene = from a in db.Artikals
                        where a.NazivArtikla == CBnazivArtikla.Text
@@ -50,9 +57,8 @@ namespace DalsaRio
             foreach (double c in cene)
             {
                 cena = c;
-                // double.Parse throws FormatException on non-numeric text. For example, a price of
-                // 120 and a quantity of 2 give 240.
-                ukupno = c * double.Parse(TBkolicina.Text);
+                // For example, a price of 120 and a quantity of 2 give 240.
+                ukupno = c * kolicina;
                 break;
             }
             stavka.Content = new { Naziv = CBnazivArtikla.Text, Kolicina = TBkolicina.Text, Cena = cena, Ukupno = ukupno };

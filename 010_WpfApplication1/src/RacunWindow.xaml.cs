@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Windows;
@@ -9,6 +10,8 @@ namespace WpfApplication1
     public partial class RacunWindow : Window
     {
         CaffeDataContext caffeDataContext;
+        // stavke racuna koji se kuca
+        List<StavkaRacuna> stavke = new List<StavkaRacuna>();
 
         // konstruktor
         public RacunWindow()
@@ -61,6 +64,7 @@ namespace WpfApplication1
                 StavkaRacuna sr = new StavkaRacuna();
                 sr.IDArtikla = artikal.ID;
                 sr.Kolicina = kolicina;
+                stavke.Add(sr);
 
                 int kol = kolicina;
                 double ukCena = artikal.Cena * kolicina;
@@ -86,17 +90,20 @@ namespace WpfApplication1
         private void btnStampajRacun_Click(object sender, RoutedEventArgs e)
         {
             Racun racun = new Racun();
+            // No article may be selected, and after a bill the quantity box holds only a space;
+            // the bill's lines come from stavke.
             Artikal artikal = (Artikal)comboNazivArtikla.SelectedItem;
-            int kolicina = int.Parse(txtKolicina.Text);
+            int kolicina;
+            int.TryParse(txtKolicina.Text, out kolicina);
             DateTime dt = DateTime.Now;
             int kol = kolicina;
-            double ukCena = artikal.Cena * kolicina;
+            double ukCena = (artikal?.Cena ?? 0) * kolicina;
 
             var stavkaLstView = new
             {
-                NazivArtikla = artikal.NazivArtikla,
+                NazivArtikla = artikal?.NazivArtikla,
                 Kolicina = kol,
-                CenaPoArtiklu = artikal.Cena,
+                CenaPoArtiklu = artikal?.Cena,
                 ConaUkupno = ukCena,
             };
             
@@ -107,6 +114,7 @@ namespace WpfApplication1
             IQueryable<Konobar> upit = from k in caffeDataContext.Konobars where k.Username == kon select k;
             Konobar kk = upit.FirstOrDefault();
             racun.IDKonobara = kk.ID;
+            racun.StavkaRacunas.AddRange(stavke);
 
             // dodajem racun u bazu
             caffeDataContext.Racuns.InsertOnSubmit(racun);
@@ -118,6 +126,7 @@ namespace WpfApplication1
             txtKolicina.Text = " ";
             // Clears the bill so the next one starts from an empty list and a zero total.
             lstvStavke.Items.Clear();
+            stavke.Clear();
             lblUkupno.Content = "0.0";
         }
 
@@ -135,6 +144,7 @@ namespace WpfApplication1
         {
             txtKolicina.Text = " ";
             lstvStavke.Items.Clear();
+            stavke.Clear();
             lblUkupno.Content = "0.0";
         }
         private void MenuFileIzlaz_Click(object sender, RoutedEventArgs e)

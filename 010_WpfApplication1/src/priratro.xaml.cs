@@ -68,6 +68,9 @@ namespace WpfApplication1
         void PozoviDrguiCombo()
         {
             TipArtikla selektovan = comboBoxTipAritkla.SelectedItem as TipArtikla;
+            // Rebinding the type list after a bill clears the selection for a moment.
+            if (selektovan == null)
+                return;
 
             // The filter is applied in the database, so the list only holds articles of the chosen
             // type.
@@ -86,13 +89,18 @@ namespace WpfApplication1
         private void buttonDodaj_Click(object sender, RoutedEventArgs e)
         {
            
-            // Parse throws on empty or non-numeric text, and a negative number is accepted and
-            // lowers the total.
-            int kolicina = int.Parse(textBox1.Text);
+            int kolicina;
             Artikal selektovanArtikal = comboBoxNazivArtikla.SelectedItem as Artikal;
+            // Without an article, or with a quantity that is not a whole number above zero, no
+            // line is added.
+            if (selektovanArtikal == null || !int.TryParse(textBox1.Text, out kolicina) || kolicina <= 0)
+            {
+                MessageBox.Show("Morate izabrati artikal i kolicinu koju zelite!");
+                return;
+            }
 
-            // Each evaluation of this query makes a new database call, and it is evaluated by the
-            // list view, by Sum and by FirstOrDefault.
+            // Each evaluation of this query makes a new database call, and it is evaluated for the
+            // list view's row, by Sum and by FirstOrDefault.
             var stavka = from art in dc.Artikals                          
                                  where art.ID == selektovanArtikal.ID
                                  select new
@@ -102,7 +110,7 @@ namespace WpfApplication1
                                      Cena= art.Cena, 
                                      UkupnaCena= (double)kolicina * art.Cena, 
                                      IDArtikla= selektovanArtikal.ID};
-            listView1.Items.Add(stavka);
+            listView1.Items.Add(stavka.First());
 
             // Sum adds the single matching row, so this equals that line's total, or 0 if no row
             // matched.

@@ -56,8 +56,16 @@ namespace kolokIII
             if (TBKOlicina.Text != "")
             {
                 Artikal a = ArticleComboBox.SelectedItem as Artikal;
-                // Throws on input that is not an integer; an empty box is skipped above.
-                int y = int.Parse(TBKOlicina.Text);
+                // Without an article, for a type that has none, nothing is added.
+                if (a == null)
+                    return;
+                int y;
+                // Input that is not an integer adds nothing; an empty box is skipped above.
+                if (!int.TryParse(TBKOlicina.Text, out y))
+                {
+                    MessageBox.Show("Niste uneli broj za kolicinu!");
+                    return;
+                }
                 // The projection is a deferred query and each foreach below sends it to the
                 // database again, so the list and the total come from separate reads.
                 var na = baza.Artikals.Where(art => art.ID == a.ID).Select(art => new { id = art.ID, NazivArtikla = art.NazivArtikla, Kolicina = y, Cena = art.Cena, CenaUkupno = y * art.Cena });

@@ -47,10 +47,11 @@ namespace PriraTro
             int.TryParse(part[1], out vrednostMesec);
             int.TryParse(part[2], out vrednostGodina);
 
+            // From 1/1/0001, the year, month and day are added on, each less its first value.
             DateTime dan = new DateTime();
-            dan.AddDays(vrednostDan);
-            dan.AddMonths(vrednostMesec);
-            dan.AddYears(vrednostGodina);
+            dan = dan.AddYears(vrednostGodina - 1);
+            dan = dan.AddMonths(vrednostMesec - 1);
+            dan = dan.AddDays(vrednostDan - 1);
 
 
             // These queries are deferred. They only run against the database when enumerated.

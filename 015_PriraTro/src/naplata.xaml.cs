@@ -54,7 +54,12 @@ namespace PriraTro
         {
             var tipArtikla = cbTipArtikla.SelectedItem as TipArtikla;
             var artikal = cbNazivArtikla.SelectedItem as Artikal;
-            int kolicina = Convert.ToInt32(tbKolicina.Text);
+            int kolicina;
+            if (!int.TryParse(tbKolicina.Text, out kolicina))
+            {
+                MessageBox.Show("Niste uneli broj za kolicinu!");
+                return;
+            }
 
             if (tipArtikla != null && artikal != null)
             {
