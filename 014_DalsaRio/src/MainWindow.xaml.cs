@@ -109,8 +109,9 @@ namespace DalsaRio
                             Ukupno = s.Kolicina * l.Cena
                         };
 
-            listView1.Items.Add(uspit.First());
-            suma += uspit.First().Ukupno;
+            var red = uspit.First();
+            listView1.Items.Add(red);
+            suma += red.Ukupno;
             ukupnoLBL.Content = suma;
             kolicinaTB.Clear();
 
@@ -126,8 +127,6 @@ namespace DalsaRio
                 db.Racuns.InsertOnSubmit(r);
                 db.SubmitChanges();
 
-                var uraditi2 = from s in db.Racuns
-                               select s.ID;
                 // The ID that SubmitChanges filled in, which no other till's bill can take.
                 int id = r.ID;
 

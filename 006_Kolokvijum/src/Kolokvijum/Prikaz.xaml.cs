@@ -173,16 +173,8 @@ namespace Kolokvijum
 
         private void MenuItem_Click_3(object sender, RoutedEventArgs e)
         {
-            r = new Racun();
-            lvPrikaz.Items.Clear();
-            lista = new List<Artikal>();
-            lbUkupno.Content = "Ukupno: 0 din";
-            ukupno = 0;
-            r.IDKonobara = this.konobar.ID;
-            r.DatumIzdavanja = DateTime.Now;
-            // The new bill is saved at once, as napraviNovRacun does, so its lines get its ID.
-            kdc.Racuns.InsertOnSubmit(r);
-            kdc.SubmitChanges();
+            // The new bill is saved at once, so its lines get its ID.
+            napraviNovRacun();
         }
     }
 }

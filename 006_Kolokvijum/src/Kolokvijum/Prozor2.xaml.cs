@@ -127,7 +127,7 @@ namespace Kolokvijum
 
         private void btnStampajRacun_Click(object sender, RoutedEventArgs e)
         {
-            // Ubaci reads listRacun.Items, so it has to run before the list is cleared.
+            // Ubaci reads stavke, so it has to run before the bill is cleared.
             Ubaci();
             listRacun.Items.Clear();
             stavke.Clear();
@@ -143,10 +143,8 @@ namespace Kolokvijum
             rac.DatumIzdavanja = DateTime.Now;
             rac.IDKonobara = konobar.ID;
             dc.Racuns.InsertOnSubmit(rac);
-            int i = 0;
-            foreach (var r in listRacun.Items)
-            {              
-                StavkaRacuna stavka = stavke[i++];
+            foreach (StavkaRacuna stavka in stavke)
+            {
                 stavka.Racun = rac;
                 dc.StavkaRacunas.InsertOnSubmit(stavka);
             }
