@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Linq.Expressions;
 using System.Windows;
 
 namespace PriraTro
@@ -95,8 +94,7 @@ namespace PriraTro
             Racun r = new Racun();
             // Only the date is stored, with the time at midnight, so Pegled can match bills by
             // exact equality with the picked day.
-            DateTime result = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
-            r.DatumIzdavanja = result;
+            r.DatumIzdavanja = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
             r.IDKonobara = konobar.ID;
             idc.Racuns.InsertOnSubmit(r);
             // The bill is submitted first so its identity ID is filled in before the lines
@@ -110,7 +108,6 @@ namespace PriraTro
                 // been loaded or assigned, which a new entity has not.
                 stavke[i].IDRacuna = r.ID;
                 stavke[i].IDArtikla = niz[i].artikalID;
-                stavke[i].Kolicina = niz[i].kolicina;
                 idc.StavkaRacunas.InsertOnSubmit(stavke[i]);
                 idc.SubmitChanges();
             }
@@ -131,7 +128,7 @@ namespace PriraTro
             lblSuma.Content = "0";
         }
 
-        private void miPregeld_Click(object sender, RoutedEventArgs e)
+        private void miPregled_Click(object sender, RoutedEventArgs e)
         {
             Pegled p = new Pegled(idc);
             p.Show();

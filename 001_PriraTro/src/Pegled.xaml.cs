@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using PriraTro;
 
 namespace PriraTro
 {
@@ -37,10 +36,6 @@ namespace PriraTro
                     select new { k.Username, sr.IDArtikla, sr.Kolicina };
             // The query is deferred, so the list runs it against the database when it binds.
             lvSvi.ItemsSource = q;
-            foreach (var z in q)
-            {
-
-            }
         }
     }
 }

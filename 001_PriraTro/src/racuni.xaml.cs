@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
 
 namespace PriraTro
 {
@@ -26,18 +25,18 @@ namespace PriraTro
             // Shows "0 din" at start, and the same text format is used after each addition.
             lbCena.Content = cena + " din";
             
-            popuniArtikle();
+            popuniTipove();
         }
 
-        private void popuniArtikle()
+        private void popuniTipove()
         {
-            var artikli = from a in idb.TipArtiklas select a;
-            this.cbArtikal.ItemsSource = artikli;
-            // Selecting the first category makes cbArtikal_SelectionChanged fill the article list
+            var tipovi = from t in idb.TipArtiklas select t;
+            this.cbTipArtikla.ItemsSource = tipovi;
+            // Selecting the first category makes cbTipArtikla_SelectionChanged fill the article list
             // straight away; with no categories nothing is selected.
-            var a1 = artikli.FirstOrDefault();
-            if (a1 != null)
-                cbArtikal.SelectedItem = a1;
+            var t1 = tipovi.FirstOrDefault();
+            if (t1 != null)
+                cbTipArtikla.SelectedItem = t1;
         }
 
         private void cbNaziv_SelectionChanged(object sender, SelectionChangedEventArgs e)
@@ -45,15 +44,15 @@ namespace PriraTro
 
         }
 
-        private void cbArtikal_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        private void cbTipArtikla_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             // SelectedItem is null when the list is rebound or empty, and then there is no type
             // to list articles for.
-            TipArtikla artikl = (TipArtikla)cbArtikal.SelectedItem;
-            if (artikl == null)
+            TipArtikla tip = (TipArtikla)cbTipArtikla.SelectedItem;
+            if (tip == null)
                 return;
             var arti = from a in idb.Artikals
-                       where a.IDTipa == artikl.ID
+                       where a.IDTipa == tip.ID
                        select a;
 
             Artikal a1 = arti.FirstOrDefault();
@@ -68,11 +67,10 @@ namespace PriraTro
 
         private void btDodaj_Click(object sender, RoutedEventArgs e)
         {
-            string st = tbKolicina.Text;
             int kol;
             // Text that is not a whole number is ignored without any message; a negative number
             // parses and lowers the total.
-            if (!Int32.TryParse(st, out kol))
+            if (!Int32.TryParse(tbKolicina.Text, out kol))
                 return;
            
             Artikal artikl = (Artikal)cbNaziv.SelectedItem;
@@ -83,14 +81,9 @@ namespace PriraTro
                           where a.ID == artikl.ID
                           select new { Naziv1 = a.NazivArtikla, Kol1 = kol, Cena1 = a.Cena,Cena2= kol*a.Cena};
 
-          
-            var ali = from a in idb.Artikals
-                      where a.ID == artikl.ID
-                      select a;
-            Artikal at = ali.FirstOrDefault();
             // The total only ever grows by unit price times quantity; rows are never removed, so
             // it can only be cleared through a new bill.
-            cena = cena + at.Cena * kol;
+            cena = cena + artikl.Cena * kol;
             if (lvPrikaz.ItemsSource==null)
                 lvPrikaz.ItemsSource = artikli1;
             else
@@ -140,7 +133,7 @@ namespace PriraTro
             // Clearing ItemsSource makes the next addition bind a fresh list instead of appending
             // to the old one.
             lvPrikaz.ItemsSource = null;
-            popuniArtikle();
+            popuniTipove();
         }
     }
 }
