@@ -13,17 +13,16 @@ namespace caffee
         /// <summary>
         /// Running total of the bill in dinars, accumulated by btnDodajStavku_Click.
         /// </summary>
-        double broj=0;
-        //ukupan buyr narucenih artikala
+        double ukupno=0;
         CaffeeDataContext cdc;
         //racun koji se kuca, sa stavkama dodatim preko Dodaj stavku
         Racun racun = new Racun();
 
-        public Window1(string x)
+        public Window1(string konobar)
         {            
             InitializeComponent();
             cdc = new CaffeeDataContext();
-            lblKonobar.Content = x;
+            lblKonobar.Content = konobar;
 
             // The type combo must be filled first, because PopuniNazivArtikla filters on its
             // selected item.
@@ -106,10 +105,10 @@ namespace caffee
                              };
 
                 // Only the first matching row is counted. For example, Cena 120 with Kolicina 3
-                // adds 360 to broj.
+                // adds 360 to ukupno.
                 foreach (var y in Stavke)
                 {
-                    broj += y.ukupnacena;
+                    ukupno += y.ukupnacena;
                     break;
                 }
                 racun.StavkaRacunas.Add(new StavkaRacuna { IDArtikla = n.ID, Kolicina = Kolicina });
@@ -117,7 +116,7 @@ namespace caffee
 
                 lstStavki.Items.Add(Stavke.First());
 
-                lblUkupno.Content = broj + " din";
+                lblUkupno.Content = ukupno + " din";
                 
 
 
@@ -136,7 +135,7 @@ namespace caffee
             txtK.Text = "";
             lblUkupno.Content = null;
             lstStavki.Items.Clear();
-            broj = 0;
+            ukupno = 0;
             racun = new Racun();
         }
 
