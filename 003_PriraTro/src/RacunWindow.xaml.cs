@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Data.Linq;
 
 namespace PriraTro
 {
@@ -109,7 +107,7 @@ namespace PriraTro
             
         }
 
-        private void MenuItem_Click(object sender, RoutedEventArgs e)
+        private void NoviRacun_Click(object sender, RoutedEventArgs e)
         {
             kolicinatxt.Text = "";
             prikazlv.Items.Clear();
@@ -119,17 +117,17 @@ namespace PriraTro
 
         }
 
-        private void MenuItem_Click_1(object sender, RoutedEventArgs e)
+        private void Izlaz_Click(object sender, RoutedEventArgs e)
         {
             this.Close();
         }
 
-        private void MenuItem_Click_2(object sender, RoutedEventArgs e)
+        private void OProgramu_Click(object sender, RoutedEventArgs e)
         {
             MessageBox.Show("ELLERIX Caffee\nPetar Markovic 00/00");
         }
 
-        private void MenuItem_Click_3(object sender, RoutedEventArgs e)
+        private void Pregled_Click(object sender, RoutedEventArgs e)
         {
             Pregled p = new Pregled(idc);
             p.WindowStartupLocation = WindowStartupLocation.CenterOwner;
