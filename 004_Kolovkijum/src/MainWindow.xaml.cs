@@ -55,7 +55,6 @@ namespace Kolovkijum
 
         private void btnDodaj_Click(object sender, RoutedEventArgs e)
         {
-            TipArtikla t = cmbTip.SelectedItem as TipArtikla;
             Artikal a = cmbNaziv.SelectedItem as Artikal;
             // Without an article, for a type that has none, nothing is added.
             if (a == null)

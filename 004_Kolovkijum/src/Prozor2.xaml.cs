@@ -26,7 +26,6 @@ namespace Kolovkijum
 
         private void dp1_SelectedDateChanged(object sender, SelectionChangedEventArgs e)
         {
-            /* Zadatak 1*/
             if (!dp1.SelectedDate.HasValue)
                 return;
             DateTime dt = (DateTime)dp1.SelectedDate;
