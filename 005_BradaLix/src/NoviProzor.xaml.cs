@@ -34,7 +34,7 @@ namespace BradaLix
             this.kdc = kdc;
             this.id = id;
 
-            refres();
+            refresh();
 
             imel.Content = kdc.Konobars.Where(x => x.ID == id).Select(x => x.Username).FirstOrDefault();
 
@@ -111,7 +111,7 @@ namespace BradaLix
 
        }
 
-        public void refres()
+        public void refresh()
         {
             // A new bill object is created so the next print inserts a new row rather than reusing
             // the one already submitted.
@@ -147,9 +147,9 @@ namespace BradaLix
 
                 StavkaRacuna sr = new StavkaRacuna();
 
-                sr.IDArtikla =(int) idartikla[i];
+                sr.IDArtikla = idartikla[i];
 
-                sr.Kolicina = (int)kolicine[i];
+                sr.Kolicina = kolicine[i];
 
                 sr.IDRacuna = idracun;
 
@@ -161,25 +161,25 @@ namespace BradaLix
 
             MessageBox.Show("Racun je istampan");
 
-                refres();
+                refresh();
         }
 
-        private void MenuItem_Click(object sender, RoutedEventArgs e)
+        private void OProgramu_Click(object sender, RoutedEventArgs e)
         {
             MessageBox.Show("PriraTro - Ana Petrovic 00/00");
         }
 
-        private void MenuItem_Click_1(object sender, RoutedEventArgs e)
+        private void NoviRacun_Click(object sender, RoutedEventArgs e)
         {
-            refres();
+            refresh();
         }
 
-        private void MenuItem_Click_2(object sender, RoutedEventArgs e)
+        private void Izlaz_Click(object sender, RoutedEventArgs e)
         {
             Close();
         }
 
-        private void MenuItem_Click_3(object sender, RoutedEventArgs e)
+        private void Pregled_Click(object sender, RoutedEventArgs e)
         {
             Pregled p = new Pregled(kdc);
             p.WindowStartupLocation = WindowStartupLocation.CenterOwner;
