@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
 
 namespace Kolokvijum
 {
@@ -37,10 +36,10 @@ namespace Kolokvijum
         /// </summary>
         private void Refresh()
         {
-            var artikli = from ta in idc.TipArtiklas
+            var tipovi = from ta in idc.TipArtiklas
                           select ta;
-            cbTip.ItemsSource = artikli;
-            cbTip.SelectedItem = artikli.FirstOrDefault();
+            cbTip.ItemsSource = tipovi;
+            cbTip.SelectedItem = tipovi.FirstOrDefault();
         }
 
         private void cbTip_SelectionChanged(object sender, SelectionChangedEventArgs e)
@@ -101,7 +100,7 @@ namespace Kolokvijum
             labCena.Content = "0";
             // Unused quantity slots are reset to -1 and brojac to 0, so the next bill starts from
             // the first slot.
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < Kolicine.Length; i++)
             {
                 Kolicine[i] = -1;
             }
@@ -116,7 +115,6 @@ namespace Kolokvijum
         {
             //unos racuna
             Racun r = new Racun();
-            Artikal art = cbNaziv.SelectedItem as Artikal;
 
             r.IDKonobara = this.konobar.ID;
             r.DatumIzdavanja = DateTime.Now;

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Data.SqlClient;
 
 namespace Kolokvijum
 {
@@ -18,7 +16,6 @@ namespace Kolokvijum
             InitializeComponent();
         }
         PriraTroDataContext kdc;
-        int flag;
         double ukupnaCena;
 
         string konobar;
@@ -28,12 +25,10 @@ namespace Kolokvijum
         List<StavkaRacuna> stavke = new List<StavkaRacuna>();
         public NoviWindow(PriraTroDataContext ka,string kon) : this()
         {
-            flag = 0;
             konobar = kon;
             kdc = ka;
             lblKonobar.Content = konobar;
             PopuniKombo();
-            flag = 1;
             ukupnaCena = 0.0;
         }
 
@@ -97,9 +92,6 @@ namespace Kolokvijum
 
 
             var t = kdc.Artikals.Where(s => s.NazivArtikla.Equals(str)).Select(s => new { s.NazivArtikla, kol, s.Cena, r = kol * s.Cena });
-            string naz = t.FirstOrDefault().NazivArtikla;
-            int kol1 = t.FirstOrDefault().kol;
-            double cen = t.FirstOrDefault().Cena;
             double ra = t.FirstOrDefault().r;
 
             ukupnaCena += ra;
@@ -122,15 +114,15 @@ namespace Kolokvijum
             r.StavkaRacunas.AddRange(stavke);
             kdc.Racuns.InsertOnSubmit(r);
             kdc.SubmitChanges();
-            nov_Click_1(sender, e);
+            nov_Click(sender, e);
         }
 
-        private void MenuItem_Click_1(object sender, RoutedEventArgs e)
+        private void About_Click(object sender, RoutedEventArgs e)
         {
             MessageBox.Show("ELLERIX Cafee\nPetar Jovanovic 00/00", "About");
         }
 
-        private void nov_Click_1(object sender, RoutedEventArgs e)
+        private void nov_Click(object sender, RoutedEventArgs e)
         {
 
             lst1.Items.Clear();
@@ -139,7 +131,7 @@ namespace Kolokvijum
             lblUkupnaCena.Content = "0.0";
         }
 
-        private void Izlaz_Click_1(object sender, RoutedEventArgs e)
+        private void Izlaz_Click(object sender, RoutedEventArgs e)
         {
             this.Close();
         }

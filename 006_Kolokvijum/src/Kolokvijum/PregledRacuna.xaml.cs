@@ -44,8 +44,7 @@ namespace Kolokvijum
             // Each joined bill line adds its article's Cena times its Kolicina.
             foreach (var cena in pretraga)
             {
-                double c = (double)cena;
-                ukupno += System.Convert.ToDouble(c.ToString());
+                ukupno += cena;
             }
             lbDnevniPromet.Content = ukupno + "";
         }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
 
 namespace Kolokvijum
 {
@@ -81,11 +80,11 @@ namespace Kolokvijum
                     Naziv = artikal.NazivArtikla,
                     Kolicina = kol,
                     Cena = artikal.Cena,
-                    Ukupno = (artikal.Cena * System.Convert.ToInt16(kol))
+                    Ukupno = (artikal.Cena * kol)
                 };
                 
                 // Running bill total. For example, a price of 120 with kol 3 adds 360.
-                ukupno += artikal.Cena * System.Convert.ToInt16(kol);
+                ukupno += artikal.Cena * kol;
                 lbUkupno.Content = "Ukupno: " + ukupno;
                 lvPrikaz.Items.Add(sveInformacijeOArtiklu);
             }
@@ -155,23 +154,23 @@ namespace Kolokvijum
             lista = new List<Artikal>();
         }
 
-        private void MenuItem_Click(object sender, RoutedEventArgs e)
+        private void Izlaz_Click(object sender, RoutedEventArgs e)
         {
             this.Close();
         }
 
-        private void MenuItem_Click_1(object sender, RoutedEventArgs e)
+        private void OProgramu_Click(object sender, RoutedEventArgs e)
         {
             MessageBox.Show("Demo Caffee\n Petar Petrovic 00_00", "About");
         }
 
-        private void MenuItem_Click_2(object sender, RoutedEventArgs e)
+        private void Pregled_Click(object sender, RoutedEventArgs e)
         {
             var pregledRacuna = new PregledRacuna(kdc);
             pregledRacuna.Show();
         }
 
-        private void MenuItem_Click_3(object sender, RoutedEventArgs e)
+        private void NoviRacun_Click(object sender, RoutedEventArgs e)
         {
             // The new bill is saved at once, so its lines get its ID.
             napraviNovRacun();

@@ -82,7 +82,7 @@ namespace Kolokvijum
 
 		private void DodajUListu(int kolicina, double cenaUkupno, int id)
 		{
-			var strring = from art in dc.Artikals
+			var red = from art in dc.Artikals
 						  where art.ID==id
 						  select new {
 							  Naziv=art.NazivArtikla,
@@ -91,24 +91,24 @@ namespace Kolokvijum
 							  UkCena=cenaUkupno
 						  };
 			// Each entry added is the query's one row, read once.
-			listRacun.Items.Add(strring.First());
+			listRacun.Items.Add(red.First());
 			stavke.Add(new StavkaRacuna { IDArtikla = id, Kolicina = kolicina });
             // This keeps a running bill total, for example 360 + 150 gives 510.
             trenutnaCenaRacuna += cenaUkupno;
             lblUkupno.Content = trenutnaCenaRacuna;
         }
 
-        private void MenuItem_Click(object sender, RoutedEventArgs e)
+        private void OProgramu_Click(object sender, RoutedEventArgs e)
         {
             MessageBox.Show("ELLERIX caffe \nPera Peric 00/00");
         }
 
-        private void MenuItem_Click_1(object sender, RoutedEventArgs e)
+        private void Izlaz_Click(object sender, RoutedEventArgs e)
         {
             this.Close();
         }
 
-        private void MenuItem_Click_2(object sender, RoutedEventArgs e)
+        private void NoviRacun_Click(object sender, RoutedEventArgs e)
         {
             //izbrisi cantity table i ciscenje racuna listview
             txtKolicina.Clear();
@@ -118,7 +118,7 @@ namespace Kolokvijum
             lblUkupno.Content=trenutnaCenaRacuna;
         }
 
-        private void MenuItem_Click_3(object sender, RoutedEventArgs e)
+        private void Statistika_Click(object sender, RoutedEventArgs e)
         {
             // ShowDialog blocks this window until the statistics window closes.
             Prozor3 p3 = new Prozor3();

@@ -4,7 +4,7 @@ using System.Windows.Controls;
 namespace Kolokvijum
 {
     /// <summary>
-    /// Interaction logic for prozor3.xaml
+    /// Interaction logic for Prozor3.xaml
     /// </summary>
     public partial class Prozor3 : Window
     {
@@ -14,7 +14,7 @@ namespace Kolokvijum
         }
 
         /// <summary>
-        /// The DatePicker's SelectedDateChanged event in prozor3.xaml is wired to this handler.
+        /// The DatePicker's SelectedDateChanged event in Prozor3.xaml is wired to this handler.
         /// </summary>
         private void datePicker1_SelectedDateChanged(object sender, SelectionChangedEventArgs e)
         {
