@@ -19,15 +19,15 @@ namespace SelbeRen
             this.baza = baza;
             konobar = k;
 
-            puniArtikle();
+            puniTipove();
         }
 
-        private void puniArtikle()
+        private void puniTipove()
         {
-            var artikal = from ta in baza.TipArtiklas
+            var tipovi = from ta in baza.TipArtiklas
                           select ta;
 
-            cbTipArtikla.ItemsSource = artikal;
+            cbTipArtikla.ItemsSource = tipovi;
             cbTipArtikla.SelectedIndex = 0;
 
             lblImeKonobara.Content = konobar.Username;
@@ -40,19 +40,19 @@ namespace SelbeRen
 
             if (ta != null)
             {
-                var artikal = from a in baza.Artikals
+                var artikli = from a in baza.Artikals
                               where a.IDTipa == ta.ID
                               select a;
 
-                cbNazivArtikla.ItemsSource = artikal;
+                cbNazivArtikla.ItemsSource = artikli;
                 cbNazivArtikla.SelectedIndex = 0;
             }
         }
 
         private void btnDodajStavku_Click(object sender, RoutedEventArgs e)
         {
-            int p = 0;
-            int.TryParse(txtKolicina.Text, out p);
+            int kolicina = 0;
+            int.TryParse(txtKolicina.Text, out kolicina);
 
             Artikal artikal = cbNazivArtikla.SelectedItem as Artikal;
 
@@ -64,24 +64,24 @@ namespace SelbeRen
                              {
                                  NazivArtikla = a.NazivArtikla,
                                  Cena = a.Cena,
-                                 kolicina = p,
-                                 suma = a.Cena * p
+                                 kolicina,
+                                 suma = a.Cena * kolicina
                              };
 
                 var red = stavka.First();
                 lvArtikli.Items.Add(red);
-                stavke.Add(new StavkaRacuna { IDArtikla = artikal.ID, Kolicina = p });
+                stavke.Add(new StavkaRacuna { IDArtikla = artikal.ID, Kolicina = kolicina });
                 ukupno += red.suma;
                 lblNovac.Content = ukupno;
             }
         }
 
-        private void About_Click_1(object sender, RoutedEventArgs e)
+        private void About_Click(object sender, RoutedEventArgs e)
         {
             MessageBox.Show("Marko Markovic 12/34", "", MessageBoxButton.OK);
         }
 
-        private void NovRacun_Click_1(object sender, RoutedEventArgs e)
+        private void NovRacun_Click(object sender, RoutedEventArgs e)
         {
             lvArtikli.Items.Clear();
             stavke.Clear();
@@ -90,7 +90,7 @@ namespace SelbeRen
             txtKolicina.Text = "";
         }
 
-        private void Izlaz_Click_1(object sender, RoutedEventArgs e)
+        private void Izlaz_Click(object sender, RoutedEventArgs e)
         {
             Close();
         }
@@ -103,11 +103,11 @@ namespace SelbeRen
             r.StavkaRacunas.AddRange(stavke);
             baza.Racuns.InsertOnSubmit(r);
             baza.SubmitChanges();
-            NovRacun_Click_1(sender, e);
+            NovRacun_Click(sender, e);
 
         }
 
-        private void Pregled_Click_1(object sender, RoutedEventArgs e)
+        private void Pregled_Click(object sender, RoutedEventArgs e)
         {
             Pregled p = new Pregled(baza);
             p.Show();

@@ -29,7 +29,7 @@ namespace SelbeRen
                                     };
         }
 
-        private void datum_SelectedDateChanged_1(object sender, SelectionChangedEventArgs e)
+        private void datum_SelectedDateChanged(object sender, SelectionChangedEventArgs e)
         {
             var suma = from r in baza.Racuns
                        join sr in baza.StavkaRacunas on r.ID equals sr.IDRacuna

@@ -23,13 +23,13 @@ namespace SelbeRen
 
             if (ime != "" && lozinka != "")
             {
-                var querry = from k in baza.Konobars
+                var query = from k in baza.Konobars
                              where k.Password == lozinka && k.Username == ime
                              select k;
 
                 Konobar k1 = new Konobar();
 
-                foreach (Konobar k in querry)
+                foreach (Konobar k in query)
                 {
                     k1 = k;
                 }
