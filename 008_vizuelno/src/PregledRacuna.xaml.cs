@@ -1,10 +1,8 @@
 namespace vizuelno {
     using System;
     using System.Linq;
-    using System.Linq.Expressions;
     using System.Windows;
     using System.Windows.Controls;
-    using System.Windows.Media.Animation;
     
     
     /// <summary>
@@ -20,11 +18,9 @@ namespace vizuelno {
         }
         
         /// <summary>
-        /// Runs whenever the picked date changes. DatumPolje.Text is the date in the picker's
-        /// display format, not a DateTime.
+        /// Runs whenever the picked date changes.
         /// </summary>
         private void DatumPolje_SelectedDateChanged(object sender, SelectionChangedEventArgs e) {
-            string Datum = DatumPolje.Text;
             DateTime dan = DatumPolje.SelectedDate ?? DateTime.Today;
             var racuni = (from r in dbc.Racuns
                           where r.DatumIzdavanja == dan

@@ -3,11 +3,8 @@ namespace vizuelno
 	using System;
 	using System.Collections.Generic;
 	using System.Linq;
-	using System.Linq.Expressions;
 	using System.Windows;
 	using System.Windows.Controls;
-	using System.Windows.Media.Animation;
-	using vizuelno;
 
 	/// <summary>
 	/// Interaction logic for priraTro.xaml
@@ -70,12 +67,12 @@ namespace vizuelno
 			// This is null when nothing is selected, and then the query matches no category.
 			izabranTipArtikla = TipArtiklaCombo.SelectedValue as string;
 
-			var ttt = from art in dbc.Artikals
+			var artikli = from art in dbc.Artikals
 					join ta in dbc.TipArtiklas on art.IDTipa equals ta.ID
 					where ta.NazivTipa == izabranTipArtikla
 					select art.NazivArtikla;
 
-			NazivArtiklaCombo.ItemsSource = ttt;
+			NazivArtiklaCombo.ItemsSource = artikli;
 			// Setting this selects the first item of the new list, or nothing if the category has
 			// no items.
 			NazivArtiklaCombo.SelectedIndex = 0;
