@@ -99,14 +99,13 @@ namespace DalsaRio
                     idArtikla = id;
                     break;
                 }
-                // SubmitChanges above filled in the new bill's ID.
-                int idRacuna = r.ID;
                 sr = new StavkaRacuna();
                 sr.IDArtikla = idArtikla;
                 // This takes the quantity from the second field of that object, so Kolicina must
                 // stay second. The text is parsed as int.
                 sr.Kolicina = int.Parse(item.ToString().Split(',')[1].Split('=')[1].Trim());
-                sr.IDRacuna = idRacuna;
+                // SubmitChanges above filled in the new bill's ID.
+                sr.IDRacuna = r.ID;
                 db.StavkaRacunas.InsertOnSubmit(sr);
                 db.SubmitChanges();
             }
