@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Expressions;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -66,7 +65,6 @@ namespace WpfApplication1
                 sr.Kolicina = kolicina;
                 stavke.Add(sr);
 
-                int kol = kolicina;
                 double ukCena = artikal.Cena * kolicina;
                 // The running total lives only as label text and is parsed and rewritten on each
                 // add, e.g. "0.0" plus 3 × 2.5 gives "7.5".
@@ -75,7 +73,7 @@ namespace WpfApplication1
                 var stavkaLstView = new
                 {
                     NazivArtikla = artikal.NazivArtikla,
-                    Kolicina = kol,
+                    Kolicina = kolicina,
                     CenaPoArtiklu = artikal.Cena,
                     ConaUkupno = ukCena,
                 };
@@ -90,24 +88,7 @@ namespace WpfApplication1
         private void btnStampajRacun_Click(object sender, RoutedEventArgs e)
         {
             Racun racun = new Racun();
-            // No article may be selected, and after a bill the quantity box holds only a space;
-            // the bill's lines come from stavke.
-            Artikal artikal = (Artikal)comboNazivArtikla.SelectedItem;
-            int kolicina;
-            int.TryParse(txtKolicina.Text, out kolicina);
-            DateTime dt = DateTime.Now;
-            int kol = kolicina;
-            double ukCena = (artikal?.Cena ?? 0) * kolicina;
-
-            var stavkaLstView = new
-            {
-                NazivArtikla = artikal?.NazivArtikla,
-                Kolicina = kol,
-                CenaPoArtiklu = artikal?.Cena,
-                ConaUkupno = ukCena,
-            };
-            
-            racun.DatumIzdavanja = dt;
+            racun.DatumIzdavanja = DateTime.Now;
 
             string kon = lblKonobar.Content.ToString();
             // The waiter is looked up by the username shown in the label.

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
 
 namespace WpfApplication1
 {
@@ -53,21 +52,21 @@ namespace WpfApplication1
             var listaTipova = from tip in dc.TipArtiklas select tip;
             // The source is a live query, so the combo runs it against the database each time it
             // enumerates.
-            comboBoxTipAritkla.ItemsSource = listaTipova;
+            comboBoxTipArtikla.ItemsSource = listaTipova;
             var selektovan = listaTipova.FirstOrDefault();
 
             if (selektovan != null)
             {
-                comboBoxTipAritkla.SelectedItem = selektovan;
+                comboBoxTipArtikla.SelectedItem = selektovan;
                 // Setting SelectedItem may already raise SelectionChanged, so the article list can
                 // end up being loaded twice.
-                PozoviDrguiCombo();
+                PozoviDrugiCombo();
             }
         }
         
-        void PozoviDrguiCombo()
+        void PozoviDrugiCombo()
         {
-            TipArtikla selektovan = comboBoxTipAritkla.SelectedItem as TipArtikla;
+            TipArtikla selektovan = comboBoxTipArtikla.SelectedItem as TipArtikla;
             // Rebinding the type list after a bill clears the selection for a moment.
             if (selektovan == null)
                 return;
@@ -108,7 +107,7 @@ namespace WpfApplication1
                                      Naziv=art.NazivArtikla,
                                      Kolicina= kolicina,
                                      Cena= art.Cena, 
-                                     UkupnaCena= (double)kolicina * art.Cena, 
+                                     UkupnaCena= kolicina * art.Cena, 
                                      IDArtikla= selektovanArtikal.ID};
             listView1.Items.Add(stavka.First());
 
@@ -129,9 +128,9 @@ namespace WpfApplication1
             labelUkupno.Content = "Ukupno:" + sumaUkupna;
         }
 
-        private void comboBoxTipAritkla_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        private void comboBoxTipArtikla_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            PozoviDrguiCombo();
+            PozoviDrugiCombo();
         }
 
         private void buttonStampajRacun_Click(object sender, RoutedEventArgs e)
