@@ -22,12 +22,12 @@ namespace kolokIII
             konobar = k;
             cena = 0;
             id_konob = id;
-            LABLEkonobar.Content = k;
+            LABELkonobar.Content = k;
             // A bill holds at most 50 lines; adding past that leaves the array unchanged.
             rac = new InvoiceLine[50]; 
-            popuniartikle();
+            popunitipove();
         }
-        private void popuniartikle()
+        private void popunitipove()
         {
             // The query runs against the database each time the combo box enumerates it; setting
             // the first item below raises SelectionChanged and loads its articles.
@@ -53,33 +53,33 @@ namespace kolokIII
 
         private void BTNDodaj_Click(object sender, RoutedEventArgs e)
         {
-            if (TBKOlicina.Text != "")
+            if (TBKolicina.Text != "")
             {
                 Artikal a = ArticleComboBox.SelectedItem as Artikal;
                 // Without an article, for a type that has none, nothing is added.
                 if (a == null)
                     return;
-                int y;
+                int kolicina;
                 // Input that is not an integer adds nothing; an empty box is skipped above.
-                if (!int.TryParse(TBKOlicina.Text, out y))
+                if (!int.TryParse(TBKolicina.Text, out kolicina))
                 {
                     MessageBox.Show("Niste uneli broj za kolicinu!");
                     return;
                 }
                 // The projection is a deferred query and each foreach below sends it to the
                 // database again, so the list and the total come from separate reads.
-                var na = baza.Artikals.Where(art => art.ID == a.ID).Select(art => new { id = art.ID, NazivArtikla = art.NazivArtikla, Kolicina = y, Cena = art.Cena, CenaUkupno = y * art.Cena });
+                var na = baza.Artikals.Where(art => art.ID == a.ID).Select(art => new { id = art.ID, NazivArtikla = art.NazivArtikla, Kolicina = kolicina, Cena = art.Cena, CenaUkupno = kolicina * art.Cena });
 
                 // ID is the primary key, so this loop runs at most once and places the line in the
                 // first free slot.
                 foreach (var nas in na)
                 {
-                    for (int i = 0; i < 50; i++)
+                    for (int i = 0; i < rac.Length; i++)
                     {
 
                         if (rac[i] == null)
                         {
-                            rac[i] = new InvoiceLine(nas.id,nas.NazivArtikla, y, nas.Cena);
+                            rac[i] = new InvoiceLine(nas.id,nas.NazivArtikla, kolicina, nas.Cena);
                             break;
                         }
                     }
@@ -91,7 +91,7 @@ namespace kolokIII
                 foreach (var nas in na)
                 {
                     // The running total grows by quantity times price, e.g. 3 at 120.5 adds 361.5.
-                    cena += y * (nas.Cena);
+                    cena += kolicina * (nas.Cena);
                 }
 
                 LABELcena.Content = cena;
@@ -110,7 +110,7 @@ namespace kolokIII
             baza.SubmitChanges();
             // Clears the bill only after the save returns, so a failed submit keeps the lines and
             // the total.
-            for (int i = 0; i < 50; i++)
+            for (int i = 0; i < rac.Length; i++)
             {
 
                 if (rac != null)
@@ -124,7 +124,7 @@ namespace kolokIII
 
         }
 
-        private void MenuItem_Click_1(object sender, RoutedEventArgs e)
+        private void OProgramu_Click(object sender, RoutedEventArgs e)
         {
             
             MessageBox.Show("Petar Nikolic 00-0000","x");
@@ -132,7 +132,7 @@ namespace kolokIII
             
         }
 
-        private void MenuItem_Click_2(object sender, RoutedEventArgs e)
+        private void Izlaz_Click(object sender, RoutedEventArgs e)
         {
             Close();
         }
@@ -140,12 +140,12 @@ namespace kolokIII
         /// <summary>
         /// Clears the bill without saving it.
         /// </summary>
-        private void MenuItem_Click_3(object sender, RoutedEventArgs e)
+        private void NoviRacun_Click(object sender, RoutedEventArgs e)
         {
             cena = 0;
             LABELcena.Content = cena;
             MainListView.ItemsSource = null;
-            for (int i = 0; i < 50; i++)
+            for (int i = 0; i < rac.Length; i++)
             {
 
                 if (rac != null)
