@@ -14,8 +14,8 @@ namespace ZenteVan
         Konobar konobar;
         double ukupno = 0;
         int br;
-        int[] aa;
-        int[] b;
+        int[] idArtikala;
+        int[] kolicine;
 
         public Prozor(Konobar konobar, KafeDataContext kdc)
         {
@@ -28,10 +28,10 @@ namespace ZenteVan
             PopuniTipArtikla();
             txtUkupno.Content = 0.00;
             br = 0;
-            // Pending bill lines sit in two parallel arrays indexed by br; entry i of aa is an
-            // item ID and entry i of b its quantity, up to 100 lines.
-            aa = new int[100];
-            b = new int[100];
+            // Pending bill lines sit in two parallel arrays indexed by br; entry i of idArtikala is
+            // an item ID and entry i of kolicine its quantity, up to 100 lines.
+            idArtikala = new int[100];
+            kolicine = new int[100];
         }
 
         private void PopuniTipArtikla()
@@ -40,8 +40,8 @@ namespace ZenteVan
                             select ta;
 
             cmbTip.ItemsSource = nizTipova;
-            var artikal = nizTipova.FirstOrDefault();
-            if (artikal != null) cmbTip.SelectedItem = artikal;
+            var tip = nizTipova.FirstOrDefault();
+            if (tip != null) cmbTip.SelectedItem = tip;
         }
 
         private void cmbTip_SelectionChanged(object sender, SelectionChangedEventArgs e)
@@ -77,8 +77,8 @@ namespace ZenteVan
                 ukupno = ukupno + artikal.Cena * kolicina;
                 txtUkupno.Content = ukupno;
 
-                aa[br] = artikal.ID;
-                b[br] = kolicina;
+                idArtikala[br] = artikal.ID;
+                kolicine[br] = kolicina;
                 br++;
             }
         }
@@ -95,8 +95,8 @@ namespace ZenteVan
             for (int i = 0; i < br; i++)
             {
                 StavkaRacuna sr = new StavkaRacuna();
-                sr.IDArtikla = aa[i];
-                sr.Kolicina = b[i];
+                sr.IDArtikla = idArtikala[i];
+                sr.Kolicina = kolicine[i];
                 sr.IDRacuna = r.ID;
                 kdc.StavkaRacunas.InsertOnSubmit(sr);
             }

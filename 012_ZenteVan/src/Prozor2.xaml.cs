@@ -37,9 +37,9 @@ namespace ZenteVan
                 foreach (var h in s) cena += h.kol * h.cn;
 
                 // A receipt whose IDKonobara matches no waiter adds no row to the list.
-                var knob = from k in kdc.Konobars where k.ID == r.IDKonobara select new { Konob = k.Username, Datum = r.DatumIzdavanja, Cena = cena };
+                var konobari = from k in kdc.Konobars where k.ID == r.IDKonobara select new { Konob = k.Username, Datum = r.DatumIzdavanja, Cena = cena };
 
-                foreach (var k in knob) lwKonobari.Items.Add(k);
+                foreach (var k in konobari) lwKonobari.Items.Add(k);
             }
         }
 
