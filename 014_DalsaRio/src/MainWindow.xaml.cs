@@ -99,7 +99,7 @@ namespace DalsaRio
             s.Kolicina = kolicina;
             listaStavki.Add(s);
 
-            var uspit = from l in db.Artikals
+            var upit = from l in db.Artikals
                         where l.ID == s.IDArtikla
                         select new
                         {
@@ -109,7 +109,7 @@ namespace DalsaRio
                             Ukupno = s.Kolicina * l.Cena
                         };
 
-            var red = uspit.First();
+            var red = upit.First();
             listView1.Items.Add(red);
             suma += red.Ukupno;
             ukupnoLBL.Content = suma;
@@ -147,7 +147,7 @@ namespace DalsaRio
 
         }
 
-        private void MenuItem_Click_1(object sender, RoutedEventArgs e)
+        private void NoviRacun_Click(object sender, RoutedEventArgs e)
         {
             kolicinaTB.Clear();
             listView1.Items.Clear();
@@ -156,17 +156,17 @@ namespace DalsaRio
             suma = 0;
         }
 
-        private void MenuItem_Click(object sender, RoutedEventArgs e)
+        private void Izlaz_Click(object sender, RoutedEventArgs e)
         {
             this.Close();
         }
 
-        private void MenuItem_Click_2(object sender, RoutedEventArgs e)
+        private void OProgramu_Click(object sender, RoutedEventArgs e)
         {
             MessageBox.Show("ELLERIX Caffee \n Petar Markovic 00/00", "About");
         }
 
-        private void MenuItem_Click_3(object sender, RoutedEventArgs e)
+        private void Pregled_Click(object sender, RoutedEventArgs e)
         {
             PregledWindow l = new PregledWindow(db);
             l.Show();
