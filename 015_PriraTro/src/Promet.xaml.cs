@@ -66,7 +66,7 @@ namespace PriraTro
                           join r in this.data.StavkaRacunas on b.ID equals r.IDArtikla
                           select (b.Cena);
 
-            lv.Items.Add(new h<IQueryable<int>, string, IQueryable<double>> (konobar, date, prodaja));
+            lv.Items.Add(new PrometRed<IQueryable<int>, string, IQueryable<double>> (konobar, date, prodaja));
         }
 
     }

@@ -74,7 +74,7 @@ namespace PriraTro
                 labelUkupno.Content = "Ukupno: " + ukupnaCena + " din.";
 
 
-                var nazivpduktaquery = from ar in cdc.Artikals
+                var stavkaQuery = from ar in cdc.Artikals
                                        where ar.ID == artikal.ID
                                        select new
                                        {
@@ -83,7 +83,7 @@ namespace PriraTro
                                            CenaPoKomadu = ar.Cena,
                                            CenaUkupno = ar.Cena * kolicina
                                        };
-                lvRacun.Items.Add(nazivpduktaquery.FirstOrDefault());
+                lvRacun.Items.Add(stavkaQuery.FirstOrDefault());
             }
         }
 

@@ -54,8 +54,7 @@ namespace PriraTro
             double sum = 0;
             foreach (double c in cene)
             {
-                double cc = (double)c;
-                sum += cc;
+                sum += c;
             }
 
             i = 0;
@@ -63,17 +62,17 @@ namespace PriraTro
                            select ko;
 
             List<Konobar> konobars = new List<Konobar>();
-            List<double> ukupnocokonobar = new List<double>();
+            List<double> ukupnoPoKonobaru = new List<double>();
             foreach (Konobar item in konobari)
             {
                 konobars.Add(item);
-                ukupnocokonobar.Add(0);
+                ukupnoPoKonobaru.Add(0);
             }
 
 
             foreach (Racun item in racuniQuery)
             {
-                var kuplarkatornisaodabirniho = from k in cdc.Konobars
+                var racunKonobara = from k in cdc.Konobars
                                        where item.IDKonobara == k.ID
                                        select new {
                                            Konobar = k.Username,
@@ -84,22 +83,22 @@ namespace PriraTro
                 int j = 0;
                 foreach (Konobar item2 in konobars)
                 {
-                    if (kuplarkatornisaodabirniho.FirstOrDefault().Konobar == item2.Username)
+                    if (racunKonobara.FirstOrDefault().Konobar == item2.Username)
                     {
-                        ukupnocokonobar[j] += kuplarkatornisaodabirniho.FirstOrDefault().Cena;
+                        ukupnoPoKonobaru[j] += racunKonobara.FirstOrDefault().Cena;
                     }
                     j += 1;
                 }
                 
 
-                lvRacuni.Items.Add(kuplarkatornisaodabirniho.FirstOrDefault());
+                lvRacuni.Items.Add(racunKonobara.FirstOrDefault());
                 i += 1;
             }
             cene.Clear();
 
             labelUkupnacena.Content = "" + sum + " din.";
             // The waiter with the largest total that day; none on a day without bills.
-            labelRadnik.Content = sum > 0 ? konobars[ukupnocokonobar.IndexOf(ukupnocokonobar.Max())].Username : "";
+            labelRadnik.Content = sum > 0 ? konobars[ukupnoPoKonobaru.IndexOf(ukupnoPoKonobaru.Max())].Username : "";
         }
     }
 }

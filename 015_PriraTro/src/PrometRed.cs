@@ -3,13 +3,13 @@ namespace PriraTro
     /// <summary>
     /// One row of Promet's list: the waiters, the day as typed and the sales.
     /// </summary>
-    public class h<TKonobari, TDan, TProdaja>
+    public class PrometRed<TKonobari, TDan, TProdaja>
     {
         public TKonobari Konobari { get; private set; }
         public TDan Dan { get; private set; }
         public TProdaja Prodaja { get; private set; }
 
-        public h(TKonobari konobari, TDan dan, TProdaja prodaja)
+        public PrometRed(TKonobari konobari, TDan dan, TProdaja prodaja)
         {
             Konobari = konobari;
             Dan = dan;
