@@ -70,7 +70,7 @@ namespace DalsaRio {
             case 3:
             
             #line 32 "..\..\UnosRacuna.xaml"
-            ((System.Windows.Controls.MenuItem)(target)).Click += new System.Windows.RoutedEventHandler(this.MenuItem_Click_1);
+            ((System.Windows.Controls.MenuItem)(target)).Click += new System.Windows.RoutedEventHandler(this.Izlaz_Click);
             
             #line default
             #line hidden
@@ -78,7 +78,7 @@ namespace DalsaRio {
             case 4:
             
             #line 33 "..\..\UnosRacuna.xaml"
-            ((System.Windows.Controls.MenuItem)(target)).Click += new System.Windows.RoutedEventHandler(this.MenuItem_Click_2);
+            ((System.Windows.Controls.MenuItem)(target)).Click += new System.Windows.RoutedEventHandler(this.About_Click);
             
             #line default
             #line hidden

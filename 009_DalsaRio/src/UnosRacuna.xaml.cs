@@ -113,12 +113,12 @@ namespace DalsaRio
             NovRacun(new object(), new RoutedEventArgs());
         }
 
-        private void MenuItem_Click_1(object sender, RoutedEventArgs e)
+        private void Izlaz_Click(object sender, RoutedEventArgs e)
         {
             Close();
         }
 
-        private void MenuItem_Click_2(object sender, RoutedEventArgs e)
+        private void About_Click(object sender, RoutedEventArgs e)
         {
             MessageBox.Show("DalsaRio \n Petar Jovanovic 00/00");
         }
