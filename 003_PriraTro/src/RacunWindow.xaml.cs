@@ -16,13 +16,13 @@ namespace PriraTro
         int TipID;
         int ArtikalID;
         double iznos = 0.0;
-        List<StavkaRacuna> racun;
+        List<StavkaRacuna> stavke;
         public RacunWindow(PriratroDataContext idc,int ID)
         {
             InitializeComponent();
             this.idc = idc;
             KonobarID = ID;
-            racun = new List<StavkaRacuna>();
+            stavke = new List<StavkaRacuna>();
 
             konobarlbl.Content = (from x in idc.Konobars where x.ID == KonobarID select x.Username).FirstOrDefault();
 
@@ -61,7 +61,7 @@ namespace PriraTro
                     StavkaRacuna sr = new StavkaRacuna();
                     sr.Kolicina = kol;
                     sr.IDArtikla = ArtikalID;
-                    racun.Add(sr);
+                    stavke.Add(sr);
                     // Running total, e.g. 3 pieces at 120 add 360; an unknown ArtikalID adds 0.
                     iznos +=  kol * (from x in idc.Artikals where x.ID == ArtikalID select x.Cena).FirstOrDefault();
                     // The row shown is the query's one result, with Kolicina from this line.
@@ -95,15 +95,15 @@ namespace PriraTro
             // it.
             idc.SubmitChanges();
 
-            foreach(StavkaRacuna r1 in racun)
+            foreach(StavkaRacuna r1 in stavke)
             {
                 // Keys are set directly, which is allowed only because these lines never had a
                 // Racun reference assigned.
                 r1.IDRacuna = r.ID;
             }
-            idc.StavkaRacunas.InsertAllOnSubmit(racun);
+            idc.StavkaRacunas.InsertAllOnSubmit(stavke);
             idc.SubmitChanges();
-            racun = new List<StavkaRacuna>();
+            stavke = new List<StavkaRacuna>();
             
         }
 
@@ -113,7 +113,7 @@ namespace PriraTro
             prikazlv.Items.Clear();
             iznos = 0.0;
             Iznoslbl.Content = iznos + " din";
-            racun = new List<StavkaRacuna>();
+            stavke = new List<StavkaRacuna>();
 
         }
 
